@@ -1,0 +1,93 @@
+using System;
+using System.Collections;
+using Agilent.SoldaTor.Util.ClusterTccPlugin;
+using Agilent.SoldaTor.Util.DopFacade;
+using Xunit;
+
+namespace Tests
+{
+    public class ClusterTccStartTests
+    {
+        
+
+        internal static Config SavedCluster(params string[] productSerials)
+        {
+            Config config = new Config();
+            config.m_ColumnConfiguration.ColumnConfiguration = new Config.ColumnConfigurationRow[3];
+            for (int i = 0; i < 3; i++)
+            {
+                Config.ColumnConfigurationRow row = new Config.ColumnConfigurationRow();
+                row.ValvePosition.dValue = i + 1;
+                row.ColorCode.dValue = i;
+                row.Usage.dValue = i + 1;          // 1 column, 2 bypass, 3 waste
+                row.TccNumber.dValue = 1;
+                row.Location.dValue = i + 1;
+                row.ColumnID.sValue = i == 0 ? "C18 Rapid" : null;
+                row.StandByTemp.dValue = 30 + i;
+                row.SerialNum.sValue = "CS100" + i;
+                config.m_ColumnConfiguration.ColumnConfiguration[i] = row;
+            }
+            config.m_ClusteredThermostat.ClusteredThermostat = new Config.ClusteredThermostatRow[productSerials.Length];
+            for (int i = 0; i < productSerials.Length; i++)
+            {
+                config.m_ClusteredThermostat.ClusteredThermostat[i].TccNumber.dValue = i + 1;
+                config.m_ClusteredThermostat.ClusteredThermostat[i].ProductSerial.sValue = productSerials[i];
+                config.m_ClusteredThermostat.ClusteredThermostat[i].Inlet.dValue = i == 0 ? 1 : 0;
+                config.m_ClusteredThermostat.ClusteredThermostat[i].Outlet.dValue = i == 1 ? 1 : 0;
+            }
+            return config;
+        }
+
+        [Fact]
+        public void SavedConfigurationLandsInTheStatusRegister()
+        {
+            TestHost host = new TestHost();
+            new XMLSettingsSerializer().Serialize(SavedCluster("G1316C (TCC0001)", "G1316C (TCC0002)"),
+                host.Folder + "clustertccconfig.xml", (int)EnumXmlSettingsID.CONFIG);
+            new StatusRegister(host.Lib);
+
+            Config read = new ReadConfigXML(host.Folder, host.Lib).GetConfiguration();
+
+            Obj status = host.Lib.reg("LeoThermostatClusterStatus1").obj(1);
+            Tab cols = status.tab("InstalledCols");
+            Assert.Equal(2, read.m_ClusteredThermostat.ClusteredThermostat.Length);
+            Assert.Equal(3, cols.Rows);
+            Assert.Equal(new object[] { "C18 Rapid", Resource.resString_Bypass, Resource.resString_Waste },
+                new[] { cols[1, "ColumnID"], cols[2, "ColumnID"], cols[3, "ColumnID"] });
+            Assert.Equal(32d, cols[3, "StandByTemp"]);
+            Assert.Equal("G1316C (TCC0002)", status["THM_2_ID"].Value);
+            Assert.Equal(2d, status["THM_2_NO"].Value);
+            Assert.Equal(1d, status["THM_IN_VALVE"].Value);
+            Assert.Equal(2d, status["THM_OUT_VALVE"].Value);
+        }
+
+        [Fact]
+        public void OnlineTccsAreNumberedWithTheirPressureSuffix()
+        {
+            TestHost host = new TestHost();
+
+            ArrayList online = new ClusterTccFinder(host.Cp).GetOnlineTCCs();
+
+            Assert.Equal(3, online.Count);
+            OnlineThermostat[] t = (OnlineThermostat[])online.ToArray(typeof(OnlineThermostat));
+            Assert.Equal(new[] { 1, 2, 3 }, Array.ConvertAll(t, x => x.Tccnumber));
+            Assert.Equal("8pos/9port" + Resource.resString_highPress, t[0].ValveOpt);
+            Assert.Equal("8pos/9port" + Resource.resString_lowPress, t[1].ValveOpt);
+            Assert.Equal("none", t[2].ValveOpt);
+            Assert.Equal("G1316A", t[2].Product);
+            Assert.Equal("TCC0003", t[2].Serial);
+        }
+
+        [Fact]
+        public void CheckClusteredTccFindsMissingAndMovedModules()
+        {
+            ClusterTccFinder finder = new ClusterTccFinder(new TestHost().Cp);
+
+            Assert.Null(finder.CheckClusteredTcc(SavedCluster("G1316C (TCC0001)", "G1316C (TCC0002)")));
+            Assert.Equal(Resource.resString_ModuleChanged, finder.CheckClusteredTcc(SavedCluster("G1316C (TCC0002)", "G1316C (TCC0001)")));
+            Assert.Equal(Resource.resString_ClusterModuleMissing, finder.CheckClusteredTcc(SavedCluster("G1316C (TCC0001)", "G1316C (TCC9999)")));
+            Assert.Equal(Resource.resString_ClusterModuleMissing,
+                finder.CheckClusteredTcc(SavedCluster("G1316C (TCC0001)", "G1316C (TCC0002)", "G1316A (TCC0003)", "G1316A (TCC0004)")));
+        }
+    }
+}
