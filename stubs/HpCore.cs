@@ -33,3 +33,4 @@ namespace Agilent.SoldaTor.Plugin.Framework { public static class HostNamespace 
 namespace Agilent.SoldaTor.PluginServices { public static class HostNamespace { } }
 namespace hpcoreApi { public static class HostNamespace { } }
 namespace ProcessControl { public static class HostNamespace { } }
+namespace Agilent.SoldaTor.Util.Thermocontrol { public static class HostNamespace { } }

@@ -1401,7 +1401,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             int cIndex = System.Convert.ToInt32(TccContextMenuStrip.SourceControl.Name.Substring(TccContextMenuStrip.SourceControl.Name.Length - 1));
 
             //TCC from linked to xml position to physical position
-            ushort tccIndex = ClusteredThermostat[cIndex-1].Tccnumber;
+            int tccIndex = ClusteredThermostat[cIndex-1].Tccnumber;
 
             m_ClusterTccPlugin.Identify(tccIndex);
         }

@@ -1,0 +1,87 @@
+// The stand-in host program: the real host is not part of this project. It loads an instrument
+// file into the host's registers, variables and modules, creates the plug-in with an instrument
+// folder and a help file, opens the job named on the command line, and then prints the plug-in's
+// registers as the host would store them, and the module log.
+//
+//   mono Host.exe [--offline] [--instrument FILE.xml] [--folder DIR/] JOB
+//   JOB: start, config, method, control, status, setup, solvents
+using System;
+using System.IO;
+using System.Windows.Forms;
+using TccPlugin = Agilent.SoldaTor.Util.ClusterTccPlugin.ClusterTccPlugin;
+using Agilent.SoldaTor.Util.CpProxyLib;
+using Agilent.SoldaTor.Util.DopFacade;
+using Agilent.SoldaTor.hpcoreApi;
+
+namespace Agilent.SoldaTor.Host
+{
+    public static class Program
+    {
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            string home = AppDomain.CurrentDomain.BaseDirectory;
+            string instrument = Path.Combine(home, "instrument.xml");
+            string folder = Path.Combine(home, "instrument") + "/";
+            bool offline = false;
+            string job = null;
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--offline") offline = true;
+                else if (args[i] == "--instrument") instrument = args[++i];
+                else if (args[i] == "--folder") folder = args[++i].TrimEnd('/') + "/";
+                else job = args[i];
+            }
+            if (job == null)
+            {
+                Console.Error.WriteLine("usage: Host.exe [--offline] [--instrument FILE.xml] [--folder DIR/] start|config|method|control|status|setup|solvents");
+                return 2;
+            }
+
+            Application.EnableVisualStyles();
+            RegLib lib = new RegLib(HpCore.getInstance().hRegLibId);
+            CpProxy cp = new CpProxy();
+            Instrument.Load(instrument, lib, cp);
+            if (offline)
+                cp.Vars["_OFFLINE"] = 1d;
+            Directory.CreateDirectory(folder);
+            string help = folder + "help.chm";
+
+            if (job == "solvents")
+            {
+                Console.WriteLine("job solvents: not available yet");
+                return 1;
+            }
+
+            TccPlugin plugin = new TccPlugin(cp, folder, offline, help);
+            Console.WriteLine("job " + job + ": " + Run(plugin, job));
+            Console.WriteLine("method changed: " + plugin.MethodChanged);
+            object clustered;
+            cp.Vars.TryGetValue("_ClusteredTcc$", out clustered);
+            Console.WriteLine("_ClusteredTcc$ = \"" + clustered + "\"");
+            Instrument.Dump(lib, Console.Out, "LeoThermostatClusterStatus1", "LeoThermostatClusterMethod1");
+            PrintLog(cp);
+            return 0;
+        }
+
+        private static object Run(TccPlugin plugin, string job)
+        {
+            switch (job)
+            {
+                case "start": return "started";
+                case "config": return plugin.ShowConfigDialog();
+                case "method": return plugin.ShowMethodDialog();
+                case "control": return plugin.ShowControlDialog();
+                case "status": plugin.ShowStatusDialog(); return "closed";
+                default: return "unknown job";
+            }
+        }
+
+        private static void PrintLog(CpProxy cp)
+        {
+            Console.WriteLine("module log:");
+            foreach (string line in cp.Log)
+                Console.WriteLine("  " + line);
+        }
+    }
+}
