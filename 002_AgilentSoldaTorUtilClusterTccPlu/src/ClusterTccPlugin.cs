@@ -73,10 +73,20 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             m_PlugInCP.Execute("_ClusteredTcc$ = \"" + clustered + "\"");
         }
 
-        private void SaveConfiguration()
+        /// <summary>
+        /// Saves the configuration to clustertccconfig.xml and reads it back into the registers.
+        /// </summary>
+        internal void SaveConfiguration(Config config)
         {
-            new XMLSettingsSerializer().Serialize(m_Config, m_InstrumentPath + "clustertccconfig.xml", (int)EnumXmlSettingsID.CONFIG);
+            new XMLSettingsSerializer().Serialize(config, m_InstrumentPath + "clustertccconfig.xml", (int)EnumXmlSettingsID.CONFIG);
             LoadConfiguration();
+        }
+
+        /// <summary>The cluster setup wizard.</summary>
+        public DialogResult ShowSetupWizard()
+        {
+            return new TccSetupClusterForm(this, m_ChemRegLib, m_Config, m_OfflineMode, m_ClusterError,
+                GetOnlineThermostat(), m_HelpFile).ShowDialog();
         }
 
         public DialogResult ShowConfigDialog()
@@ -86,7 +96,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             ConfigForm form = new ConfigForm(this, m_ChemRegLib, m_Config, m_OfflineMode, m_Finder.IsAsDetCellAvailable(), m_HelpFile);
             DialogResult result = form.ShowDialog();
             if (result == DialogResult.OK)
-                SaveConfiguration();
+                SaveConfiguration(m_Config);
             return result;
         }
 

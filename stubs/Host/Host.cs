@@ -73,6 +73,7 @@ namespace Agilent.SoldaTor.Host
                 case "method": return plugin.ShowMethodDialog();
                 case "control": return plugin.ShowControlDialog();
                 case "status": plugin.ShowStatusDialog(); return "closed";
+                case "setup": return plugin.ShowSetupWizard();
                 default: return "unknown job";
             }
         }
