@@ -3,12 +3,14 @@
 // folder and a help file, opens the job named on the command line, and then prints the plug-in's
 // registers as the host would store them, and the module log.
 //
-//   mono Host.exe [--offline] [--instrument FILE.xml] [--folder DIR/] JOB
+//   mono Host.exe [--offline] [--instrument FILE.xml] [--folder DIR/] JOB...
 //   JOB: start, config, method, control, status, setup, solvents
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using TccPlugin = Agilent.SoldaTor.Util.ClusterTccPlugin.ClusterTccPlugin;
+using Agilent.SoldaTor.Util.ClusterPmpPlugin;
 using Agilent.SoldaTor.Util.CpProxyLib;
 using Agilent.SoldaTor.Util.DopFacade;
 using Agilent.SoldaTor.hpcoreApi;
@@ -24,17 +26,17 @@ namespace Agilent.SoldaTor.Host
             string instrument = Path.Combine(home, "instrument.xml");
             string folder = Path.Combine(home, "instrument") + "/";
             bool offline = false;
-            string job = null;
+            List<string> jobs = new List<string>();
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--offline") offline = true;
                 else if (args[i] == "--instrument") instrument = args[++i];
                 else if (args[i] == "--folder") folder = args[++i].TrimEnd('/') + "/";
-                else job = args[i];
+                else jobs.Add(args[i]);
             }
-            if (job == null)
+            if (jobs.Count == 0)
             {
-                Console.Error.WriteLine("usage: Host.exe [--offline] [--instrument FILE.xml] [--folder DIR/] start|config|method|control|status|setup|solvents");
+                Console.Error.WriteLine("usage: Host.exe [--offline] [--instrument FILE.xml] [--folder DIR/] JOB...  (JOB: start, config, method, control, status, setup, solvents)");
                 return 2;
             }
 
@@ -47,19 +49,28 @@ namespace Agilent.SoldaTor.Host
             Directory.CreateDirectory(folder);
             string help = folder + "help.chm";
 
-            if (job == "solvents")
+            // Several jobs run one after the other in the same host session, as a user would
+            // open one dialog after another.
+            TccPlugin plugin = null;
+            foreach (string job in jobs)
             {
-                Console.WriteLine("job solvents: not available yet");
-                return 1;
+                if (job == "solvents")
+                {
+                    ClusterPmpPlugin pump = new ClusterPmpPlugin(cp, folder, help);
+                    Console.WriteLine("job solvents: " + pump.ShowSolventConfig());
+                    Console.WriteLine("solvents changed: " + pump.SolventsChanged);
+                    Instrument.Dump(lib, Console.Out, "LeoPumpStatus1");
+                    continue;
+                }
+                if (plugin == null)
+                    plugin = new TccPlugin(cp, folder, offline, help);
+                Console.WriteLine("job " + job + ": " + Run(plugin, job));
+                Console.WriteLine("method changed: " + plugin.MethodChanged);
+                object clustered;
+                cp.Vars.TryGetValue("_ClusteredTcc$", out clustered);
+                Console.WriteLine("_ClusteredTcc$ = \"" + clustered + "\"");
+                Instrument.Dump(lib, Console.Out, "LeoThermostatClusterStatus1", "LeoThermostatClusterMethod1");
             }
-
-            TccPlugin plugin = new TccPlugin(cp, folder, offline, help);
-            Console.WriteLine("job " + job + ": " + Run(plugin, job));
-            Console.WriteLine("method changed: " + plugin.MethodChanged);
-            object clustered;
-            cp.Vars.TryGetValue("_ClusteredTcc$", out clustered);
-            Console.WriteLine("_ClusteredTcc$ = \"" + clustered + "\"");
-            Instrument.Dump(lib, Console.Out, "LeoThermostatClusterStatus1", "LeoThermostatClusterMethod1");
             PrintLog(cp);
             return 0;
         }
