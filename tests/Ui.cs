@@ -38,9 +38,29 @@ namespace Tests
                     Messages.Add((string)text.GetValue(f));
                     f.Close();
                 }
-                else if (m_Handler != null && !m_Handled.Contains(f) && f.Visible && m_Handler(f))
-                    m_Handled.Add(f);
+                else if (m_Handler != null && f.Visible && m_Handled.Add(f) && !m_Handler(f))
+                    m_Handled.Remove(f);
             }
+        }
+
+        /// <summary>A private field of a form, e.g. a control.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Clicks a button of the form after the timer's tick has returned (a message box that the
+        /// click opens is then closed by a later tick); closes the form afterwards if asked.
+        /// </summary>
+        public static void Click(Form form, string button, bool thenClose = false)
+        {
+            form.BeginInvoke(new Action(() =>
+            {
+                Field<Button>(form, button).PerformClick();
+                if (thenClose && !form.IsDisposed)
+                    form.Close();
+            }));
         }
 
         public void Dispose()
