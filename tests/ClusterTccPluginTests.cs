@@ -21,11 +21,11 @@ namespace Tests
             TestHost host = new TestHost();
             using (Ui ui = new Ui())
             {
-                Start(host, "G1316C (TCC0001)", "G1316C (TCC0002)");
+                Start(host, "G1316C (DE10000001)", "G1316C (DE10000002)");
                 Assert.Empty(ui.Messages);
                 Assert.Equal("1|2", host.Cp.Vars["_ClusteredTcc$"]);
 
-                Start(host, "G1316C (TCC0001)", "G1316C (TCC9999)");
+                Start(host, "G1316C (DE10000001)", "G1316C (DE19999999)");
                 Assert.Contains(Resource.resString_ClusterModuleMissing, Assert.Single(ui.Messages));
             }
         }
@@ -33,7 +33,7 @@ namespace Tests
         [Fact]
         public void ColumnDeadVolumeIsInMlOrAPercentOfTheEmptyColumn()
         {
-            TccPlugin plugin = Start(new TestHost(), "G1316C (TCC0001)");
+            TccPlugin plugin = Start(new TestHost(), "G1316C (DE10000001)");
             Assert.Equal(0.5, plugin.CalculateColDead(0.5, 0, 4.6, 150));
             Assert.Equal(0.5 * Math.PI * 2.3 * 2.3 * 150 / 1000, plugin.CalculateColDead(50, 1, 4.6, 150), 9);
         }
@@ -42,7 +42,7 @@ namespace Tests
         public void ClusterStatusComesFromTheTccOfTheMethodsColumnOrBypass()
         {
             TestHost host = new TestHost();
-            TccPlugin plugin = Start(host, "G1316C (TCC0001)", "G1316C (TCC0002)");
+            TccPlugin plugin = Start(host, "G1316C (DE10000001)", "G1316C (DE10000002)");
             Obj status = host.Lib.reg("LeoThermostatClusterStatus1").obj(1);
             Obj method = host.Lib.reg("LeoThermostatClusterMethod1").obj(1);
             Tab cols = status.tab("InstalledCols");
@@ -67,7 +67,7 @@ namespace Tests
         public void IdentifyReachesTheModule()
         {
             TestHost host = new TestHost();
-            Start(host, "G1316C (TCC0001)").Identify(2);
+            Start(host, "G1316C (DE10000001)").Identify(2);
             Assert.Contains(host.Cp.Log, line => line.StartsWith("LTHM2 <- IDEN"));
         }
     }

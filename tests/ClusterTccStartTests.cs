@@ -13,15 +13,16 @@ namespace Tests
         internal static Config SavedCluster(params string[] productSerials)
         {
             Config config = new Config();
-            config.m_ColumnConfiguration.ColumnConfiguration = new Config.ColumnConfigurationRow[3];
-            for (int i = 0; i < 3; i++)
+            // Eight valve ports as the wizard saves them: a column, a bypass, a waste, five unused.
+            config.m_ColumnConfiguration.ColumnConfiguration = new Config.ColumnConfigurationRow[8];
+            for (int i = 0; i < 8; i++)
             {
                 Config.ColumnConfigurationRow row = new Config.ColumnConfigurationRow();
                 row.ValvePosition.dValue = i + 1;
-                row.ColorCode.dValue = i;
-                row.Usage.dValue = i + 1;          // 1 column, 2 bypass, 3 waste
-                row.TccNumber.dValue = 1;
-                row.Location.dValue = i + 1;
+                row.ColorCode.dValue = i + 1;
+                row.Usage.dValue = i < 3 ? i + 1 : 5;
+                row.TccNumber.dValue = i < 3 ? 1 : 0;
+                row.Location.dValue = i < 3 ? i + 1 : 10;
                 row.ColumnID.sValue = i == 0 ? "C18 Rapid" : null;
                 row.StandByTemp.dValue = 30 + i;
                 row.SerialNum.sValue = "CS100" + i;
@@ -42,7 +43,7 @@ namespace Tests
         public void SavedConfigurationLandsInTheStatusRegister()
         {
             TestHost host = new TestHost();
-            new XMLSettingsSerializer().Serialize(SavedCluster("G1316C (TCC0001)", "G1316C (TCC0002)"),
+            new XMLSettingsSerializer().Serialize(SavedCluster("G1316C (DE10000001)", "G1316C (DE10000002)"),
                 host.Folder + "clustertccconfig.xml", (int)EnumXmlSettingsID.CONFIG);
             new StatusRegister(host.Lib);
 
@@ -51,11 +52,11 @@ namespace Tests
             Obj status = host.Lib.reg("LeoThermostatClusterStatus1").obj(1);
             Tab cols = status.tab("InstalledCols");
             Assert.Equal(2, read.m_ClusteredThermostat.ClusteredThermostat.Length);
-            Assert.Equal(3, cols.Rows);
+            Assert.Equal(8, cols.Rows);
             Assert.Equal(new object[] { "C18 Rapid", Resource.resString_Bypass, Resource.resString_Waste },
                 new[] { cols[1, "ColumnID"], cols[2, "ColumnID"], cols[3, "ColumnID"] });
             Assert.Equal(32d, cols[3, "StandByTemp"]);
-            Assert.Equal("G1316C (TCC0002)", status["THM_2_ID"].Value);
+            Assert.Equal("G1316C (DE10000002)", status["THM_2_ID"].Value);
             Assert.Equal(2d, status["THM_2_NO"].Value);
             Assert.Equal(1d, status["THM_IN_VALVE"].Value);
             Assert.Equal(2d, status["THM_OUT_VALVE"].Value);
@@ -75,7 +76,7 @@ namespace Tests
             Assert.Equal("8pos/9port" + Resource.resString_lowPress, t[1].ValveOpt);
             Assert.Equal("none", t[2].ValveOpt);
             Assert.Equal("G1316A", t[2].Product);
-            Assert.Equal("TCC0003", t[2].Serial);
+            Assert.Equal("DE10000003", t[2].Serial);
         }
 
         [Fact]
@@ -83,11 +84,11 @@ namespace Tests
         {
             ClusterTccFinder finder = new ClusterTccFinder(new TestHost().Cp);
 
-            Assert.Null(finder.CheckClusteredTcc(SavedCluster("G1316C (TCC0001)", "G1316C (TCC0002)")));
-            Assert.Equal(Resource.resString_ModuleChanged, finder.CheckClusteredTcc(SavedCluster("G1316C (TCC0002)", "G1316C (TCC0001)")));
-            Assert.Equal(Resource.resString_ClusterModuleMissing, finder.CheckClusteredTcc(SavedCluster("G1316C (TCC0001)", "G1316C (TCC9999)")));
+            Assert.Null(finder.CheckClusteredTcc(SavedCluster("G1316C (DE10000001)", "G1316C (DE10000002)")));
+            Assert.Equal(Resource.resString_ModuleChanged, finder.CheckClusteredTcc(SavedCluster("G1316C (DE10000002)", "G1316C (DE10000001)")));
+            Assert.Equal(Resource.resString_ClusterModuleMissing, finder.CheckClusteredTcc(SavedCluster("G1316C (DE10000001)", "G1316C (DE19999999)")));
             Assert.Equal(Resource.resString_ClusterModuleMissing,
-                finder.CheckClusteredTcc(SavedCluster("G1316C (TCC0001)", "G1316C (TCC0002)", "G1316A (TCC0003)", "G1316A (TCC0004)")));
+                finder.CheckClusteredTcc(SavedCluster("G1316C (DE10000001)", "G1316C (DE10000002)", "G1316A (DE10000003)", "G1316A (TCC0004)")));
         }
     }
 }

@@ -214,7 +214,9 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                                 // stored ID is shown in a plain text cell that keeps its value.
                                 DataGridViewTextBoxCell cell = new DataGridViewTextBoxCell();
                                 cell.Value = ColumnIdString;
-                                datagridRow.Cells[2] = cell;
+                                // Removed and inserted: under Mono, assigning Cells[2] inserts a cell.
+                                datagridRow.Cells.RemoveAt(2);
+                                datagridRow.Cells.Insert(2, cell);
                             }
                             else
                             {
@@ -250,7 +252,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
                                             DataGridViewTextBoxCell cell = new DataGridViewTextBoxCell();
                                             cell.Value = LocationTemplColumnString;
-                                            datagridRow.Cells[2] = cell;
+                                            datagridRow.Cells.RemoveAt(2);
+                                            datagridRow.Cells.Insert(2, cell);
 
                                             datagridRow.Cells[2].Value = LocationTemplColumnString;                                            
                                             datagridRow.Cells[2].ReadOnly = true;

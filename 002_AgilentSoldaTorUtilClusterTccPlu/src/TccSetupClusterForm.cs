@@ -115,19 +115,19 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             m_ClusteredThermostats = m_Page1.GetClusteredThermostats();
             m_Config = m_Page1.ValidateSettings(m_Config);
             bool changed = ClusterText(m_Config) != m_SavedCluster;
-            if (m_Page2 == null)
-            {
+            bool first = m_Page2 == null;
+            if (first)
                 m_Page2 = new TccSetupCluster2UserControl(m_ClusterTccPlugin, m_Config, m_ChemRegLib, m_HelpFile);
-                m_Page2.SetClusteredTccs(m_ClusteredThermostats, changed);
+            // Shown first, so that its visualizer has loaded before the TCCs are drawn into it.
+            ShowPage(m_Page2, Resource.resStringConfiguretheColumnplacementoftheTCCCluster);
+            m_Page2.SetClusteredTccs(m_ClusteredThermostats, changed);
+            if (first)
                 m_Page2.SetXMLSettings(m_XmlExists);
-            }
             else
             {
-                m_Page2.SetClusteredTccs(m_ClusteredThermostats, changed);
                 m_Page2.CheckColumnConfiguration();
                 m_Page2.SetPccSettings();
             }
-            ShowPage(m_Page2, Resource.resStringConfiguretheColumnplacementoftheTCCCluster);
         }
 
         private void BackButton_Click(object sender, EventArgs e)
