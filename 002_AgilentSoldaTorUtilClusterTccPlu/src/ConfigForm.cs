@@ -22,7 +22,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
         RegLib m_ChemRegLib;
         Config m_Config;
         ArrayList m_AvailableColumns;
-        ArrayList m_TaggedColumns;
+        ArrayList m_TaggedColumns = new ArrayList();
         bool m_OfflineMode;
         char cMicro;
         Color[] m_ColumnColors;

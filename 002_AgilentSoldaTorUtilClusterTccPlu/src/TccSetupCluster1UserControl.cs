@@ -509,7 +509,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin {
 
                 for(i=0; i<ClusteredColumnThermDataGridView.Rows.Count; i++) {
 
-                    if(ClusteredColumnThermDataGridView.Rows[i].Cells[1].Value.ToString().Contains("G1316C")) {
+                    if(ClusteredColumnThermDataGridView.Rows[i].Cells[1].Value.ToString().Contains("G1316C") && CurrCol < 2) {
                         tempString=ClusteredColumnThermDataGridView.Rows[i].Cells[2].Value.ToString();
                         if(!tempString.Equals("none")){
                             // A valve option containing "low" rates 440, any other option except

@@ -94,7 +94,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
      
             if (!ClusteredThermostat[0].Product.ToString().Contains("G1316A"))
             {
-                TccNumberComboBox.Items.Add(ClusteredThermostat[0].Tccnumber);
+                TccNumberComboBox.Items.Add(ClusteredThermostat[0].Tccnumber.ToString());
             }
 
             if (ClusteredThermostat[0].ValveOpt != "none")
@@ -130,7 +130,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
      
             if (!ClusteredThermostat[1].Product.ToString().Contains("G1316A"))
             {
-                TccNumberComboBox.Items.Add(ClusteredThermostat[1].Tccnumber);
+                TccNumberComboBox.Items.Add(ClusteredThermostat[1].Tccnumber.ToString());
             }
 
             if (ClusteredThermostat[1].ValveOpt != "none")
@@ -166,7 +166,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
      
                 if (!ClusteredThermostat[2].Product.ToString().Contains("G1316A"))
                 {
-                    TccNumberComboBox.Items.Add(ClusteredThermostat[2].Tccnumber);
+                    TccNumberComboBox.Items.Add(ClusteredThermostat[2].Tccnumber.ToString());
                 }
 
                 mTCCIndex[this.ClusteredThermostat[2].Tccnumber] = 3;
@@ -261,7 +261,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                     indexOfLocation = this.LocationColumn.Items.IndexOf(this.ColumnConfigDataGridView.Rows[i].Cells[4].Value);
                     
                     // Rows without a TCC have no slot and are skipped.
-                    if (this.ColumnConfigDataGridView.Rows[i].Cells[3].Value.ToString().Equals(""))
+                    if (this.ColumnConfigDataGridView.Rows[i].Cells[3].Value.ToString().Trim().Equals(""))
                     {
                         continue;
                     }
@@ -1459,7 +1459,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
                 ColumnConfigDataGridView.Rows[valve_id-1].Cells[2].Value = Resource.resStringColumn;
                 ColumnConfigDataGridView.Rows[valve_id-1].Cells[3].Value = oTccLoc;
-                ColumnConfigDataGridView.Rows[valve_id-1].Cells[4].Value = "";
+                ColumnConfigDataGridView.Rows[valve_id-1].Cells[4].Value = Resource.resString_none;
 
                 VisualizeConfig();
                
