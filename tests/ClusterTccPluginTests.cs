@@ -10,8 +10,15 @@ namespace Tests
     {
         internal static TccPlugin Start(TestHost host, params string[] cluster)
         {
-            new XMLSettingsSerializer().Serialize(ClusterTccStartTests.SavedCluster(cluster),
-                host.Folder + "clustertccconfig.xml", (int)EnumXmlSettingsID.CONFIG);
+            return Start(host, c => { }, cluster);
+        }
+
+        /// <summary>Saves the cluster, changed by the test, and starts the plug-in.</summary>
+        internal static TccPlugin Start(TestHost host, Action<Config> edit, params string[] cluster)
+        {
+            Config config = ClusterTccStartTests.SavedCluster(cluster);
+            edit(config);
+            new XMLSettingsSerializer().Serialize(config, host.Folder + "clustertccconfig.xml", (int)EnumXmlSettingsID.CONFIG);
             return new TccPlugin(host.Cp, host.Folder, false, "help.chm");
         }
 

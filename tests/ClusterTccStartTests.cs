@@ -33,6 +33,8 @@ namespace Tests
             {
                 config.m_ClusteredThermostat.ClusteredThermostat[i].TccNumber.dValue = i + 1;
                 config.m_ClusteredThermostat.ClusteredThermostat[i].ProductSerial.sValue = productSerials[i];
+                // The valve options as the wizard writes them: the second unit low pressure.
+                config.m_ClusteredThermostat.ClusteredThermostat[i].ValveOpt.sValue = "8pos/9port" + (i == 1 ? Resource.resString_lowPress : Resource.resString_highPress);
                 config.m_ClusteredThermostat.ClusteredThermostat[i].Inlet.dValue = i == 0 ? 1 : 0;
                 config.m_ClusteredThermostat.ClusteredThermostat[i].Outlet.dValue = i == 1 ? 1 : 0;
             }

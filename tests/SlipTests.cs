@@ -10,17 +10,6 @@ namespace Tests
 {
     public class SlipTests
     {
-        /// <summary>Saves a cluster with the valve options the wizard writes (the second unit low pressure), edited, and starts the plug-in.</summary>
-        static TccPlugin Start(TestHost host, Action<Config> edit, params string[] cluster)
-        {
-            Config config = ClusterTccStartTests.SavedCluster(cluster);
-            for (int i = 0; i < cluster.Length; i++)
-                config.m_ClusteredThermostat.ClusteredThermostat[i].ValveOpt.sValue = "8pos/9port" + (i == 1 ? Resource.resString_lowPress : Resource.resString_highPress);
-            edit(config);
-            new XMLSettingsSerializer().Serialize(config, host.Folder + "clustertccconfig.xml", (int)EnumXmlSettingsID.CONFIG);
-            return new TccPlugin(host.Cp, host.Folder, false, "help.chm");
-        }
-
         /// <summary>Picks an item of the context menu of a TCC picture on page 2 (as Mono sets its source).</summary>
         static void Menu(UserControl page2, int tcc, string item)
         {
@@ -51,11 +40,11 @@ namespace Tests
                 form.Close();
                 return true;
             }))
-                Start(host, c => { }, "G1316C (DE10000001)", "G1316C (DE10000002)").ShowSetupWizard();
+                ClusterTccPluginTests.Start(host, "G1316C (DE10000001)", "G1316C (DE10000002)").ShowSetupWizard();
             Assert.Null(added);
             Assert.Equal(3, rows);
 
-            TccPlugin three = Start(host, c => { }, "G1316C (DE10000001)", "G1316C (DE10000002)", "G1316C (DE10000003)");
+            TccPlugin three = ClusterTccPluginTests.Start(host, "G1316C (DE10000001)", "G1316C (DE10000002)", "G1316C (DE10000003)");
             using (new Ui(form => { form.Close(); return true; }))
                 Assert.Equal(DialogResult.Cancel, three.ShowSetupWizard());
         }
@@ -83,7 +72,7 @@ namespace Tests
                 form.Close();
                 return true;
             }))
-                Start(host, c => { c.m_Config.UsePostColCool.dValue = 1; c.m_Config.PostCoolTccNo.dValue = 2; },
+                ClusterTccPluginTests.Start(host, c => { c.m_Config.UsePostColCool.dValue = 1; c.m_Config.PostCoolTccNo.dValue = 2; },
                     "G1316C (DE10000001)", "G1316C (DE10000002)").ShowSetupWizard();
             Assert.Equal("2", kept);
             Assert.True(used);
@@ -110,7 +99,7 @@ namespace Tests
         public void APlacedColumnIsNotSavedWithoutALocation()
         {
             TestHost host = new TestHost();
-            TccPlugin plugin = Start(host, c => { }, "G1316C (DE10000001)", "G1316C (DE10000002)");
+            TccPlugin plugin = ClusterTccPluginTests.Start(host, "G1316C (DE10000001)", "G1316C (DE10000002)");
             using (Ui ui = new Ui(form =>
             {
                 if (form is PlaceColumnForm)
