@@ -100,6 +100,35 @@ namespace Tests
         }
 
         [Fact]
+        public void MethodTimetableRowsTypedOutOfTimeOrderAreSavedInAscendingTime()
+        {
+            DialogResult result = Run(plugin.ShowMethodDialog, form =>
+            {
+                F<Button>(form, "MoreButton").PerformClick();
+                DataGridView table = F<DataGridView>(form, "TimeTabelDataGridView");
+                foreach (string[] typed in new[] { new[] { "5", "45" }, new[] { "2", "30" } })
+                {
+                    F<Button>(form, "AppendButton").PerformClick();
+                    table.CurrentCell = table.Rows[table.Rows.Count - 1].Cells[1];
+                    foreach (string text in typed)
+                    {
+                        // As a user types a cell and tabs on: the time's commit sorts the rows.
+                        table.BeginEdit(true);
+                        table.EditingControl.Text = text;
+                        table.CurrentCell = table.CurrentRow.Cells[2];
+                    }
+                    table.EndEdit();
+                }
+            });
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Empty(messages);
+            Tab timetable = host.Lib.reg("LeoThermostatClusterMethod1").obj(1).tab("Timetable");
+            Assert.Equal(2, timetable.Rows);
+            Assert.Equal(new[] { 2.0, 30, 5, 45 }, new[] { timetable[1, "Time"], timetable[1, "Temp"], timetable[2, "Time"], timetable[2, "Temp"] }.Select(Convert.ToDouble));
+        }
+
+        [Fact]
         public void MethodTemperatureOutsideMinus5To100IsRefused()
         {
             Obj method = host.Lib.reg("LeoThermostatClusterMethod1").obj(1);

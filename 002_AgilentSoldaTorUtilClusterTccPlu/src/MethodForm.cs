@@ -37,6 +37,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
     /// </summary>
     private bool m_IsPumpConfigured;
 
+    private bool m_Sorting;
+
     #region constructor    
     /// <summary>
     /// Init runs here, before Load, so the method values are already on the controls when the form
@@ -877,8 +879,12 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
     private void TimeTabelDataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
     {
-       // Keeps rows in ascending time order after every edit.
+       // Keeps rows in ascending time order after every edit. Under Mono, Sort commits a typed cell
+       // again and so raises this event again inside it: that nested call is skipped.
+       if (m_Sorting) return;
+       m_Sorting = true;
        this.SortTimetableByTime();
+       m_Sorting = false;
     }
 
     private void TimeTabelDataGridView_CurrentCellDirtyStateChanged(object sender, EventArgs e)
