@@ -1,4 +1,7 @@
 using System;
+using System.Globalization;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Agilent.SoldaTor.Util.ClusterPmpPlugin;
 using Agilent.SoldaTor.Util.DopFacade;
@@ -8,11 +11,14 @@ namespace Tests
 {
     public class SolventConfigTests
     {
-        /// <summary>Opens the solvent dialog, lets the test edit the grid, and presses OK (then Cancel if it stays open).</summary>
-        static Ui Edit(TestHost host, Action<DataGridView> edit)
+        /// <summary>
+        /// Starts the plug-in (with its configuration file held open for reading by another program
+        /// if asked), opens the solvent dialog, lets the test edit the grid, and presses OK (then
+        /// Cancel if it stays open).
+        /// </summary>
+        static Ui Edit(TestHost host, Action<DataGridView> edit, bool heldOpenForReading = false)
         {
-            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pumpconfig.xml"), host.Folder + "pumpconfig.xml");
-            ClusterPmpPlugin plugin = new ClusterPmpPlugin(host.Cp, host.Folder, "help.chm");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pumpconfig.xml"), host.Folder + "pumpconfig.xml");
             Ui ui = new Ui(form =>
             {
                 edit(Ui.Field<DataGridView>(form, "SolventTable"));
@@ -20,8 +26,12 @@ namespace Tests
                 return true;
             });
             using (ui)
+            using (heldOpenForReading ? new FileStream(host.Folder + "pumpconfig.xml", FileMode.Open, FileAccess.Read, FileShare.Read) : null)
+            {
+                ClusterPmpPlugin plugin = new ClusterPmpPlugin(host.Cp, host.Folder, "help.chm");
                 plugin.ShowSolventConfig();
-            Assert.Equal(ui.Messages.Count == 0, plugin.SolventsChanged);
+                Assert.Equal(ui.Messages.Count == 0, plugin.SolventsChanged);
+            }
             return ui;
         }
 
@@ -46,6 +56,16 @@ namespace Tests
             Assert.Equal(2.0, solvents[1, "TotalVol"]);
             Assert.Equal("1500000", host.Cp.Modules["lpmp1"].Settings["DIAG:CRST BOTA"]);
             Assert.Equal("2000000", host.Cp.Modules["lpmp1"].Settings["DIAG:CLMT BOTA"]);
+
+            // Under a locale with a decimal comma, and with a configuration file that is only
+            // readable, the bottle counter still goes out as a whole number.
+            TestHost german = new TestHost();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try { Assert.Empty(Edit(german, grid => grid.Rows[0].Cells[6].Value = 0.12345678, true).Messages); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal("876543", german.Cp.Modules["lpmp1"].Settings["DIAG:CRST BOTA"]);
+            Assert.Equal("1000000", german.Cp.Modules["lpmp1"].Settings["DIAG:CLMT BOTA"]);
         }
 
         [Fact]

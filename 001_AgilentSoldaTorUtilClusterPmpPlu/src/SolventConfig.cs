@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Agilent.SoldaTor.Util.CpProxyLib;
 using Agilent.SoldaTor.Util.DopFacade;
@@ -833,12 +834,13 @@ namespace Agilent.SoldaTor.Util.ClusterPmpPlugin
                             {
                                 // Within one command this resets the counter for the bottle to 0,
                                 // sets it to total minus actual, and sets its limit to total, with
-                                // both values scaled by 1e6. For example, total 1.0 and actual
+                                // both values scaled by 1e6 and rounded to whole numbers, written
+                                // the same in every locale. For example, total 1.0 and actual
                                 // 0.25 give DIAG:CRST BOTA,750000 and DIAG:CLMT BOTA,1000000.
                                 m_PlugInCP.Execute("SendModuleRet$ = SendModule$(\"lpmp" + m_Config.m_PumpConfiguration.Device[0].Number
                                    + "\", \"DIAG:CRST " + actVolNdrName + ", 0; DIAG:CRST " + actVolNdrName + ","
-                                   + Convert.ToString((totalVol - actVol) * 1e6) + "; DIAG:CLMT " +
-                                   actVolNdrName + "," + Convert.ToString(totalVol * 1e6)
+                                   + Convert.ToString(Math.Round((totalVol - actVol) * 1e6), CultureInfo.InvariantCulture) + "; DIAG:CLMT " +
+                                   actVolNdrName + "," + Convert.ToString(Math.Round(totalVol * 1e6), CultureInfo.InvariantCulture)
                                    + "\");Remove SendModuleRet$", false);
                             }
                         }

@@ -201,8 +201,9 @@ public class XMLSettingsSerializer
 	public bool Deserialize(string XmlPath, ref Object obj, int iObjType)
 	{
 		// If the file is missing or locked this throws before the success flag is reset, and the
-		// stream is not closed on that path.
-		FileStream fs = new FileStream(XmlPath, FileMode.Open);
+		// stream is not closed on that path. It is opened for reading only, so a read-only file
+		// loads.
+		FileStream fs = new FileStream(XmlPath, FileMode.Open, FileAccess.Read);
 		m_bDeserializeSucceeded = true;
 		int i=iObjType;
 		switch (i)
@@ -216,7 +217,10 @@ public class XMLSettingsSerializer
 				}
 				catch (Exception)
 				{
+					// Passed on to the caller, which shows it.
 					m_bDeserializeSucceeded = false;
+					fs.Close();
+					throw;
 				}
 				break;
 			default:
@@ -230,17 +234,23 @@ public class XMLSettingsSerializer
 		// FileMode.Create truncates an existing file before serializing, so a failure while
 		// writing leaves the old settings lost.
 		FileStream fs = new FileStream(XmlPath, FileMode.Create);
-		int i=iObjType;
-		switch (i)
+		try
 		{
-			case 1:
-				XmlSerializer serializer = new XmlSerializer(typeof(Config));
-				serializer.Serialize(fs, (Config)obj);
-				break;
-			default:
-				break;
+			int i=iObjType;
+			switch (i)
+			{
+				case 1:
+					XmlSerializer serializer = new XmlSerializer(typeof(Config));
+					serializer.Serialize(fs, (Config)obj);
+					break;
+				default:
+					break;
+			}
 		}
-		fs.Close();
+		finally
+		{
+			fs.Close();
+		}
 	}
 }
 
