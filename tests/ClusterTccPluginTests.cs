@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Agilent.SoldaTor.Util.ClusterTccPlugin;
 using Agilent.SoldaTor.Util.DopFacade;
 using Xunit;
@@ -34,6 +35,20 @@ namespace Tests
 
                 Start(host, "G1316C (DE10000001)", "G1316C (DE19999999)");
                 Assert.Contains(Resource.resString_ClusterModuleMissing, Assert.Single(ui.Messages));
+            }
+        }
+
+        [Fact]
+        public void MethodOpensAfterTheConfigDialogSavedAConfigurationWithoutColumns()
+        {
+            TestHost host = new TestHost();
+            TccPlugin plugin = new TccPlugin(host.Cp, host.Folder, false, "help.chm");
+            using (Ui ui = new Ui(form => { Ui.Click(form, "OKButton", true); return true; }))
+            {
+                Assert.Equal(DialogResult.OK, plugin.ShowConfigDialog());
+                Assert.Equal(0, host.Lib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols").Rows);
+                Assert.Equal(DialogResult.OK, plugin.ShowMethodDialog());
+                Assert.Empty(ui.Messages);
             }
         }
 

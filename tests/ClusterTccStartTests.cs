@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using Agilent.SoldaTor.Util.ClusterTccPlugin;
 using Agilent.SoldaTor.Util.DopFacade;
 using Xunit;
@@ -49,7 +50,11 @@ namespace Tests
                 host.Folder + "clustertccconfig.xml", (int)EnumXmlSettingsID.CONFIG);
             new StatusRegister(host.Lib);
 
-            Config read = new ReadConfigXML(host.Folder, host.Lib).GetConfiguration();
+            Config read;
+            // Held open for reading by another program, as a read-only file is, it still loads.
+            using (new Ui())
+            using (new FileStream(host.Folder + "clustertccconfig.xml", FileMode.Open, FileAccess.Read, FileShare.Read))
+                read = new ReadConfigXML(host.Folder, host.Lib).GetConfiguration();
 
             Obj status = host.Lib.reg("LeoThermostatClusterStatus1").obj(1);
             Tab cols = status.tab("InstalledCols");
@@ -91,6 +96,15 @@ namespace Tests
             Assert.Equal(Resource.resString_ClusterModuleMissing, finder.CheckClusteredTcc(SavedCluster("G1316C (DE10000001)", "G1316C (DE19999999)")));
             Assert.Equal(Resource.resString_ClusterModuleMissing,
                 finder.CheckClusteredTcc(SavedCluster("G1316C (DE10000001)", "G1316C (DE10000002)", "G1316A (DE10000003)", "G1316A (TCC0004)")));
+
+            // A status read that fails for the third TCC is shown, and the two read before it count.
+            TestHost host = new TestHost();
+            host.Lib.reg("LeoThermostatStatus3").obj(1)["OptValvePort"].Value = null;
+            using (Ui ui = new Ui())
+            {
+                Assert.Null(new ClusterTccFinder(host.Cp).CheckClusteredTcc(SavedCluster("G1316C (DE10000001)", "G1316C (DE10000002)")));
+                Assert.Contains("NullReferenceException", Assert.Single(ui.Messages));
+            }
         }
     }
 }

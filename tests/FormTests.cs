@@ -139,6 +139,18 @@ namespace Tests
             Assert.NotEqual(DialogResult.OK, Run(plugin.ShowMethodDialog, form => F<DataGridView>(form, "TimeTabelDataGridView").Rows.Add(1, 2.0, -6.0)));
             Assert.Contains(Resource.resString_TheTemperaturMustBeFromTo, Assert.Single(messages));
             Assert.False(plugin.MethodChanged);
+            Assert.Equal(0, method.tab("Timetable").Rows);
+        }
+
+        [Fact]
+        public void MethodStopTimeSwitchedFromOffToAsPumpIsAChange()
+        {
+            Obj method = host.Lib.reg("LeoThermostatClusterMethod1").obj(1);
+            method["CSV_Usage"].Value = 1d;
+            method["ColumnID"].Value = "C18 Rapid";
+            Assert.Equal(DialogResult.OK, Run(plugin.ShowMethodDialog, form => F<DomainUpDown>(form, "StoptimeDomainUpDown").SelectedIndex = 2));
+            Assert.Equal(new[] { 0d, 1 }, new[] { method["Stoptime"].Value, method["UseMasterTime"].Value }.Select(Convert.ToDouble));
+            Assert.True(plugin.MethodChanged);
         }
 
         [Fact]
@@ -167,13 +179,34 @@ namespace Tests
             Obj method = host.Lib.reg("LeoThermostatClusterMethod1").obj(1);
             method["CSV_Usage"].Value = 1d;
             method["ColumnID"].Value = "C18 Rapid";
-            string[] labels = { "Tcc1StatusLabel", "Tcc1ActLeftTempLabel", "Tcc1NotReadyValueLabel", "Tcc2StatusLabel",
-                "Tcc2ActRightTempLabel", "Tcc2SetRightTempLabel", "Tcc2NotReadyValueLabel", "TemperatureActualLabel" };
+            string[] shown = Status("Tcc1StatusLabel", "Tcc1ActLeftTempLabel", "Tcc1NotReadyValueLabel", "Tcc2StatusLabel",
+                "Tcc2ActRightTempLabel", "Tcc2SetRightTempLabel", "Tcc2NotReadyValueLabel", "TemperatureActualLabel");
+
+            Assert.Equal(new[] { Resource.resStringStandby, "40.1 °C", Resource.resString_Ready, Resource.resStringRun,
+                "35.2 °C", Resource.resString_NotContr, "Temperature not reached", "40.1 °C" }, shown);
+        }
+
+        [Fact]
+        public void StatusShowsTheErrorTextOfTheTccInUse()
+        {
+            Obj tcc2 = host.Lib.reg("LeoThermostatStatus2").obj(1);
+            tcc2["ErrorType"].Value = 1d;
+            tcc2["ErrorTextShort"].Value = "Leak";
+            host.Lib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[1, "TccNo"] = 2d;
+            Obj method = host.Lib.reg("LeoThermostatClusterMethod1").obj(1);
+            method["CSV_Usage"].Value = 1d;
+            method["ColumnID"].Value = "C18 Rapid";
+
+            Assert.Equal(new[] { "", "Leak" }, Status("StatusLabel", "TccClusterErrorTextValueLabel"));
+        }
+
+        /// <summary>Opens the status window and returns the labels' texts once its own timer has filled them (at most about 3 s).</summary>
+        string[] Status(params string[] labels)
+        {
             string[] shown = null;
             int ticks = 0;
             using (new Ui(form =>
             {
-                // Waits for the status form's own timer to fill the labels (at most about 3 s).
                 if (!F<Label>(form, "Tcc1ActLeftTempLabel").Text.EndsWith(Resource.resString_Celsius) && ++ticks < 30)
                     return false;
                 shown = labels.Select(l => F<Label>(form, l).Text).ToArray();
@@ -181,9 +214,7 @@ namespace Tests
                 return true;
             }))
                 plugin.ShowStatusDialog();
-
-            Assert.Equal(new[] { Resource.resStringStandby, "40.1 °C", Resource.resString_Ready, Resource.resStringRun,
-                "35.2 °C", Resource.resString_NotContr, "Temperature not reached", "40.1 °C" }, shown);
+            return shown;
         }
     }
 }

@@ -94,12 +94,14 @@ namespace Tests
             }
         }
 
-        // A placed column's location is "none" until chosen, so Finish asks for it.
+        // A placed column's location is "none" until chosen, so Finish asks for it. Column and
+        // cooler go to the TCC now in the clicked slot, here reordered from the saved cluster.
         [Fact]
         public void APlacedColumnIsNotSavedWithoutALocation()
         {
             TestHost host = new TestHost();
             TccPlugin plugin = ClusterTccPluginTests.Start(host, "G1316C (DE10000001)", "G1316C (DE10000002)");
+            object[] placed = null;
             using (Ui ui = new Ui(form =>
             {
                 if (form is PlaceColumnForm)
@@ -108,10 +110,16 @@ namespace Tests
                     form.DialogResult = DialogResult.OK;
                     return true;
                 }
+                UserControl page1 = Ui.Field<UserControl>(form, "m_Page1");
+                Ui.Field<DataGridView>(page1, "ClusteredColumnThermDataGridView").Rows[0].Selected = true;
+                Ui.Field<Button>(page1, "DownButton").PerformClick();
                 Ui.Field<Button>(form, "NextButton").PerformClick();
                 form.BeginInvoke(new Action(() =>
                 {
-                    Menu(Ui.Field<UserControl>(form, "m_Page2"), 1, "PlaceColumnToolStripMenuItem");
+                    UserControl page2 = Ui.Field<UserControl>(form, "m_Page2");
+                    Menu(page2, 2, "PlaceColumnToolStripMenuItem");
+                    Menu(page2, 1, "PlacePostColumnCoolerToolStripMenuItem");
+                    placed = new[] { Ui.Field<DataGridView>(page2, "ColumnConfigDataGridView").Rows[3].Cells[3].Value, Ui.Field<ComboBox>(page2, "TccNumberComboBox").Text };
                     Ui.Click(form, "FinishButton", true);
                 }));
                 return true;
@@ -120,6 +128,7 @@ namespace Tests
                 plugin.ShowSetupWizard();
                 Assert.Contains(Resource.resString_ConfigurationNotComplete, ui.Messages);
             }
+            Assert.Equal(new object[] { "1", "2" }, placed);
             // Valve port 4 keeps its saved location, 10 (none), and page 2 loads again.
             Assert.Equal(10d, host.Lib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[4, "Location"]);
             Exception reload = null;

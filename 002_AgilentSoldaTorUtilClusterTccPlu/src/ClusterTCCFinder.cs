@@ -84,7 +84,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             // module reads "LeoThermostatStatus2".
             String OptValveType = m_ChemRegLib.reg("LeoThermostatStatus" + OnlineOptValveTctNum.ToString()).obj(1)["OptValvePort"].Value.ToString();
             // Convert.ToInt16 throws on values above 32767; the exception lands in the catch below
-            // and the method returns null.
+            // and the method returns the thermostats listed before this one.
             Int32 OptMaxPressure = Convert.ToInt16(m_ChemRegLib.reg("LeoThermostatStatus" + OnlineOptValveTctNum.ToString()).obj(1)["OptMaxPressure"].Value);
 
             OnlineThermostat thermostat = new OnlineThermostat();
@@ -115,10 +115,10 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
       }
       catch (Exception ex)
       {
-        // On any failure the user is shown the exception and callers receive null instead of a
-        // list.
+        // On any failure the user is shown the exception and callers receive the thermostats
+        // listed before it.
         MessageBox.Show(ex.ToString());
-        return null;
+        return OnlineThermostatList;
       }
     }
 
@@ -169,7 +169,6 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
     {
       if (m_Config != null)
       {
-        // GetOnlineTCCs returns null after a failure, so Count below then throws.
         ArrayList OnlineTccColls = GetOnlineTCCs();
         OnlineThermostat thermostat = new OnlineThermostat();
         string strTemp;

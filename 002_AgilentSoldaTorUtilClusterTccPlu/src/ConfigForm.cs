@@ -929,7 +929,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             if (!clusterStat["THM_1_ID"].Value.ToString().Equals(""))
             {
                 TccLabel1.Text = "TCC" + clusterStat["THM_1_NO"].Value.ToString();
-                if (!clusterStat["OptValvePort"].ToString().Equals("none"))
+                if (!Convert.ToString(m_ChemRegLib.reg("LeoThermostatStatus" + clusterStat["THM_1_NO"].Value).obj(1)["OptValvePort"].Value).Equals("none"))
                 {
                     useIntegratedValve = true;
                 }
@@ -971,7 +971,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             if (!clusterStat["THM_2_ID"].Value.ToString().Equals(""))
             {
                 TccLabel2.Text = "TCC" + clusterStat["THM_2_NO"].Value.ToString();
-                if (!clusterStat["OptValvePort"].ToString().Equals("none"))
+                if (!Convert.ToString(m_ChemRegLib.reg("LeoThermostatStatus" + clusterStat["THM_2_NO"].Value).obj(1)["OptValvePort"].Value).Equals("none"))
                 {
                     useIntegratedValve = true;
                 }
@@ -1021,7 +1021,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                 TccPictureBox3.Visible = true;
                 TccIdentifyButton3.Visible = true;
 
-                if (!clusterStat["OptValvePort"].ToString().Equals("none"))
+                if (!Convert.ToString(m_ChemRegLib.reg("LeoThermostatStatus" + clusterStat["THM_3_NO"].Value).obj(1)["OptValvePort"].Value).Equals("none"))
                 {
                     useIntegratedValve = true;
                 }

@@ -27,9 +27,9 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
     /// <summary>
     /// Button i+1 stands for InstalledCols row i+1. Its 1-based position is also compared with
-    /// ValvePos.
+    /// ValvePos. It stays empty when InstalledCols has no rows.
     /// </summary>
-    private RadioButton[] mColumnRadioButtons;
+    private RadioButton[] mColumnRadioButtons = new RadioButton[0];
 
     /// <summary>
     /// When false, the "as Pump" stop time choice is removed and a stored master-time setting loads
@@ -269,19 +269,19 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
         // below move up with it, and MoreButton shows it again.
         this.TimetableGroupBox.Visible = false;
         this.MoreButton.Visible = true;
-        this.Height -= 210;
+        this.Height -= 232;
         Point p;
         p = this.OKButton.Location;
-        p.Y -= 235;
+        p.Y -= 232;
         this.OKButton.Location = p;
         p = this.CancelButton.Location;
-        p.Y -= 235;
+        p.Y -= 232;
         this.CancelButton.Location = p;
         p = this.Help1Button.Location;
-        p.Y -= 235;
+        p.Y -= 232;
         this.Help1Button.Location = p;
         p = this.MoreButton.Location;
-        p.Y -= 235;
+        p.Y -= 232;
         this.MoreButton.Location = p;
       }
     }
@@ -298,6 +298,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
       double lIntTemp;
       double lTemp;
       double lStopTime;
+      double lUseMasterTime;
       double lPostime;
       int lRow;
       double lDValue;
@@ -353,6 +354,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
         }
 
         lStopTime = Convert.ToDouble(m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["Stoptime"].Value);
+        lUseMasterTime = Convert.ToDouble(m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["UseMasterTime"].Value);
         // Index 0 is off and index 2 is as pump. Any other index is read as a typed number.
         if (StoptimeDomainUpDown.SelectedIndex == 2)
         {
@@ -381,6 +383,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
               return false;
             }
             m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["Stoptime"].Value = lDValue;
+            m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["UseMasterTime"].Value = 0d;
           }
           catch (Exception)
           {
@@ -390,7 +393,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
           }
         }
         
-        if (lStopTime != Convert.ToDouble(m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["Stoptime"].Value))
+        if (lStopTime != Convert.ToDouble(m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["Stoptime"].Value)
+          || lUseMasterTime != Convert.ToDouble(m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["UseMasterTime"].Value))
         {
           MethodChanged = true;
         }
@@ -698,7 +702,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
       // Both must succeed before the dialog closes, and SetMethodChanged is only called on that
       // path.
-      if (this.SaveSettingsToRegister(ref MethodChanged) && this.CheckTimetableSettings())
+      if (this.CheckTimetableSettings() && this.SaveSettingsToRegister(ref MethodChanged))
       {
         if (MethodChanged)
         {
@@ -724,7 +728,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
       // A slot with an empty ID is not drawn and gets no mTCCIndex entry.
       if (!(mReg["THM_1_ID"].Value).ToString().Equals(""))
       {
-        if (!(mReg["OptValvePort"]).ToString().Equals("none"))
+        if (!Convert.ToString(m_ChemRegLib.reg("LeoThermostatStatus" + mReg["THM_1_NO"].Value).obj(1)["OptValvePort"].Value).Equals("none"))
         {
           Bypassusage = true;
         }
@@ -750,7 +754,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
       }
       if (!(mReg["THM_2_ID"].Value).ToString().Equals(""))
       {
-        if (!(mReg["OptValvePort"]).ToString().Equals("none"))
+        if (!Convert.ToString(m_ChemRegLib.reg("LeoThermostatStatus" + mReg["THM_2_NO"].Value).obj(1)["OptValvePort"].Value).Equals("none"))
         {
           Bypassusage = true;
         }
@@ -773,7 +777,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
       }
       if (!(mReg["THM_3_ID"].Value).ToString().Equals(""))
       {
-        if (!(mReg["OptValvePort"]).ToString().Equals("none"))
+        if (!Convert.ToString(m_ChemRegLib.reg("LeoThermostatStatus" + mReg["THM_3_NO"].Value).obj(1)["OptValvePort"].Value).Equals("none"))
         {
           Bypassusage = true;
         }

@@ -197,9 +197,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                 StatusLabel.BackColor = SystemColors.Control;
                 StatusLabel.Text = "";
                 TccClusterErrorTextValueLabel.BackColor = Color.Red;    
-                // Unlike the other cluster fields, the error text is taken from the
-                // "LeoThermostatStatus1" register, not from the cluster status register.
-                TccClusterErrorTextValueLabel.Text = m_ChemRegLib.reg("LeoThermostatStatus1").obj(1)["ErrorTextShort"].Value.ToString();
+                TccClusterErrorTextValueLabel.Text = m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1)["ErrorTextShort"].Value.ToString();
                 int ErrorTypeCmp = Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1)["ErrorState"].Value);
                 // The power-fail resource text replaces the device error text assigned just
                 // before. Keep the assignment first so type 4 wins.

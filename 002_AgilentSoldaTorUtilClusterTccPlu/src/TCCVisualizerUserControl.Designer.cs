@@ -57,6 +57,10 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 				bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.TCC_no_valve);
 			}
 			bitmap.MakeTransparent();
+			if (this.TccpictureBox.Image != null)
+			{
+				this.TccpictureBox.Image.Dispose();
+			}
 			this.TccpictureBox.Image = bitmap;
 			this.TCC_1pictureBox.Visible = false;
 			this.TCC_2pictureBox.Visible = false;
@@ -161,6 +165,11 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_long_gray);
 					}
 					break;
+			}
+			// A colour outside 0 to 7 has no bitmap, so nothing is drawn.
+			if (bitmap == null)
+			{
+				return false;
 			}
 			bitmap.MakeTransparent();
 			switch (Position)

@@ -580,7 +580,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin {
                         ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[4].Value = true;
                         }
                     }
-                else {
+                else if(upperPressureLimit[0] != -222) {
                     DataGridViewDisableCheckBoxCell checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[3]);
                     checkCel.Enabled = true;
                     ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[3].ReadOnly = false;

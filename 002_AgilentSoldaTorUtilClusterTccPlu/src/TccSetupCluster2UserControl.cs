@@ -249,6 +249,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
                 if (indexOfUsage == 1)
                 {
+                    colorIndex = -1;
                     for (int j = 0; j < m_ColumnColors.Length; j++)
                     {
                         if (this.ColumnConfigDataGridView.Rows[i].Cells[1].Style.BackColor == m_ColumnColors[j])
@@ -1416,9 +1417,9 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
         {
             string oTccLoc = TccContextMenuStrip.SourceControl.Name.Substring(TccContextMenuStrip.SourceControl.Name.Length - 1);
 
-            // The TCC number comes from the registry keys ValidateSettings writes, so it reflects
-            // the last saved cluster. It is used only if the cooler list offers it.
-            String oTccNo = m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1)["THM_" + oTccLoc + "_NO"].Value.ToString();
+            // The TCC number is that of the thermostat clustered in the clicked slot. It is used
+            // only if the cooler list offers it.
+            String oTccNo = ClusteredThermostat[System.Convert.ToInt32(oTccLoc) - 1].Tccnumber.ToString();
 
             if (TccNumberComboBox.Items.Contains(oTccNo))
             {
@@ -1444,8 +1445,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
         private void PlaceColumnToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string oTccLoc = TccContextMenuStrip.SourceControl.Name.Substring(TccContextMenuStrip.SourceControl.Name.Length - 1);
-            // The slot number is replaced by the TCC number saved for that slot.
-            oTccLoc = m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1)["THM_" + oTccLoc + "_NO"].Value.ToString();
+            // The slot number is replaced by the TCC number of the thermostat clustered in that slot.
+            oTccLoc = ClusteredThermostat[System.Convert.ToInt32(oTccLoc) - 1].Tccnumber.ToString();
             
             PlaceColumnForm oForm = new PlaceColumnForm(m_HelpFile);
 
@@ -1464,12 +1465,12 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                 VisualizeConfig();
                
             }
-            
+            oForm.Dispose();
         }
 
         private void ColumnConfigDataGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 // The picker opens just right of the valve column, at the top of the clicked row.
                 // Its offset is the header height plus rowIndex row heights; for example, a header

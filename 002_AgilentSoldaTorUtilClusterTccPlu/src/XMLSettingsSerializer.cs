@@ -65,8 +65,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
     {
       XmlSerializer reader;
       // FileMode.Open throws if the file is absent; the stream is opened before the try, so that
-      // exception reaches the caller.
-      FileStream fs = new FileStream(XmlPath, FileMode.Open);
+      // exception reaches the caller. It is opened for reading only, so a read-only file loads.
+      FileStream fs = new FileStream(XmlPath, FileMode.Open, FileAccess.Read);
 
       // Reset per call so a failure from an earlier load does not carry over.
       m_bDeserializeSucceeded = true;
@@ -110,17 +110,23 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
       // FileMode.Create truncates an existing file before writing, even for an unhandled object
       // type.
       FileStream fs = new FileStream(XmlPath, FileMode.Create);
-      switch (iObjType)
+      try
       {
-        case ((int)EnumXmlSettingsID.CONFIG):
+        switch (iObjType)
+        {
+          case ((int)EnumXmlSettingsID.CONFIG):
 
-          serializer = new XmlSerializer(typeof(Config));
-          serializer.Serialize(fs, (Config)obj);
-          break;
-        default:
-          break;
+            serializer = new XmlSerializer(typeof(Config));
+            serializer.Serialize(fs, (Config)obj);
+            break;
+          default:
+            break;
+        }
       }
-      fs.Close();
+      finally
+      {
+        fs.Close();
+      }
     }
 
     #endregion
