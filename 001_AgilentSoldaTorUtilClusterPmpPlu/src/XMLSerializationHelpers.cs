@@ -218,7 +218,6 @@ public class XMLSettingsSerializer
 				catch (Exception)
 				{
 					// Passed on to the caller, which shows it.
-					m_bDeserializeSucceeded = false;
 					fs.Close();
 					throw;
 				}
