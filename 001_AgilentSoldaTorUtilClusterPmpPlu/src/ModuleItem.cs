@@ -19,16 +19,16 @@ namespace Agilent.SoldaTor.Util.ClusterPmpPlugin
 
 		public override bool Equals(Object obj) 
 		{
-			ModuleItem channelItem = obj as ModuleItem;
-			if (channelItem == null) 
+			ModuleItem moduleItem = obj as ModuleItem;
+			if (moduleItem == null) 
 			{
 				return false;
 			}
 			// Type must be non-null but is not compared; modules match on part and serial number
 			// only.
-			if (channelItem.PartNumber == null || channelItem.SerialNumber == null || channelItem.Type == null)
+			if (moduleItem.PartNumber == null || moduleItem.SerialNumber == null || moduleItem.Type == null)
 				return false;
-			return channelItem.PartNumber.Equals(PartNumber) && channelItem.SerialNumber.Equals(SerialNumber);
+			return moduleItem.PartNumber.Equals(PartNumber) && moduleItem.SerialNumber.Equals(SerialNumber);
 		}
 	}
 }

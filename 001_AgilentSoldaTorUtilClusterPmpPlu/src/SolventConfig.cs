@@ -316,7 +316,6 @@ namespace Agilent.SoldaTor.Util.ClusterPmpPlugin
 
             Obj lpmpStatusObj = null;
             Tab solventsTable = null;
-            Ndr pumpTypeNdr = null;
             int pumpType = 0;
             DataGridViewRow row = null;
 
@@ -357,8 +356,7 @@ namespace Agilent.SoldaTor.Util.ClusterPmpPlugin
                 }
             }
             
-            pumpTypeNdr = lpmpStatusObj.ndr("PumpType");
-            pumpType = Convert.ToInt32(pumpTypeNdr.Value);
+            pumpType = Convert.ToInt32(lpmpStatusObj.ndr("PumpType").Value);
 
             // For pump types 8 and 9 the calibrated-solvent column is shown. For other pumps only
             // part G1312A shows compressibility, and any other part shows neither column.
@@ -388,8 +386,8 @@ namespace Agilent.SoldaTor.Util.ClusterPmpPlugin
             Obj lpmpStatusObj = null;
             Tab solventsTable = null;
 
-            bool duplicateSloventName = false;
-            bool duplicateSloventCount = false;
+            bool duplicateSolventName = false;
+            bool missingCalSolvent = false;
             bool valueErr = false;
             int pumpType = Convert.ToInt32(m_RegLib.reg("LeoPumpStatus" + m_Config.m_PumpConfiguration.Device[0].Number.ToString()).obj(1)["PumpType"].Value);
 
@@ -531,7 +529,7 @@ namespace Agilent.SoldaTor.Util.ClusterPmpPlugin
                         {
                             MessageBox.Show(GlobalResources.resString_RowNumber + i.ToString()
                                 + ": " + GlobalResources.resString_SloventNotAllowed, GlobalResources.resString_InvalidTableEntries, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            duplicateSloventCount = true;
+                            missingCalSolvent = true;
                             break;
                         }
                     }
@@ -548,13 +546,13 @@ namespace Agilent.SoldaTor.Util.ClusterPmpPlugin
                             {
                                 // Shows the duplicate message only once, for the later row of the
                                 // first pair found, while the outer loop keeps checking.
-                                if (!duplicateSloventName)
+                                if (!duplicateSolventName)
                                 {
                                     MessageBox.Show(GlobalResources.resString_RowNumber + j.ToString()
                                         + ": " + GlobalResources.resString_NoDuplicateSolventnames,
                                         GlobalResources.resString_InvalidTableEntries, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
-                                duplicateSloventName = true;
+                                duplicateSolventName = true;
                                 break;
                             }
                         }
@@ -577,7 +575,7 @@ namespace Agilent.SoldaTor.Util.ClusterPmpPlugin
 
             // Registry row i is overwritten from grid row i - 1. This relies on the grid having
             // been built from the same table, so the row counts match.
-            if (!duplicateSloventName && !duplicateSloventCount && !valueErr)
+            if (!duplicateSolventName && !missingCalSolvent && !valueErr)
             {
                 lpmpStatusObj = m_RegLib.reg("LeoPumpStatus" + m_Config.m_PumpConfiguration.Device[0].Number).obj(1);
                 if (lpmpStatusObj.tab("Solvents").Exists)

@@ -153,7 +153,7 @@ internal class ReadConfigXML
 			{
 				// The Deserialize result is ignored; obj is replaced whenever the XmlSerializer
 				// returns without throwing, even if unknown nodes were reported.
-				xSerializeObj.Deserialize(XmlFile, ref obj, 1);
+				xSerializeObj.Deserialize(XmlFile, ref obj, (int)EnumXmlSettingsID.CONFIG);
 				m_Config = (Config)obj;
 			}
 		}
@@ -161,13 +161,14 @@ internal class ReadConfigXML
 		{          
 			// Any error, including a file that cannot be opened, is shown to the user and leaves
 			// m_Config unchanged.
-			DialogResult dr = MessageBox.Show(ex.ToString());
+			MessageBox.Show(ex.ToString());
 		}
 	}
 }
 
 /// <summary>
-/// Object type 1 is the only one handled; any other value opens the file and does nothing else.
+/// EnumXmlSettingsID.CONFIG is the only object type handled; any other value opens the file and
+/// does nothing else.
 /// </summary>
 public class XMLSettingsSerializer
 {
@@ -205,15 +206,14 @@ public class XMLSettingsSerializer
 		// loads.
 		FileStream fs = new FileStream(XmlPath, FileMode.Open, FileAccess.Read);
 		m_bDeserializeSucceeded = true;
-		int i=iObjType;
-		switch (i)
+		switch (iObjType)
 		{
-			case 1:
+			case (int)EnumXmlSettingsID.CONFIG:
 				XmlSerializer serializer = new XmlSerializer(typeof(Config));
 				RegisterSerializerEvents(serializer);
 				try
 				{
-					obj = (Config)serializer.Deserialize(fs);
+					obj = serializer.Deserialize(fs);
 				}
 				catch (Exception)
 				{
@@ -235,12 +235,11 @@ public class XMLSettingsSerializer
 		FileStream fs = new FileStream(XmlPath, FileMode.Create);
 		try
 		{
-			int i=iObjType;
-			switch (i)
+			switch (iObjType)
 			{
-				case 1:
+				case (int)EnumXmlSettingsID.CONFIG:
 					XmlSerializer serializer = new XmlSerializer(typeof(Config));
-					serializer.Serialize(fs, (Config)obj);
+					serializer.Serialize(fs, obj);
 					break;
 				default:
 					break;
