@@ -64,33 +64,33 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
       ArrayList OnlineThermostatList = new ArrayList();// Will store objects of type OnlineThermostat
       // TCC numbers are assigned 1, 2, 3 in ModuleInfo order among matching modules only; the
       // status register for each is read by this running number.
-      int OnlineOptValveTctNum = 1;// Corresponds Tcc number
+      int TccNumber = 1;
 
-      Tab mod_inf_tb = m_ChemRegLib.reg("_Config").obj(1).tab("ModuleInfo");
-      Tab mod_tb = m_ChemRegLib.reg("_Config").obj(1).tab("Modules");
+      Tab tbModuleInfo = m_ChemRegLib.reg("_Config").obj(1).tab("ModuleInfo");
+      Tab tbModules = m_ChemRegLib.reg("_Config").obj(1).tab("Modules");
 
       int nameRef = 0;
       string PartNumber = "";
       try
       {
-        for (int TableBuilder = 1; TableBuilder <= mod_inf_tb.Rows; ++TableBuilder)
+        for (int iRow = 1; iRow <= tbModuleInfo.Rows; ++iRow)
         {
-          nameRef = Convert.ToInt32(mod_inf_tb[TableBuilder, "nameRef"]);
-          PartNumber = mod_tb[nameRef, "PartNumber"].ToString().Trim();
+          nameRef = Convert.ToInt32(tbModuleInfo[iRow, "nameRef"]);
+          PartNumber = tbModules[nameRef, "PartNumber"].ToString().Trim();
           // Add any new products with optimized valve to the PartNumber equals checking below
           if (PartNumber.Equals("G1316A") || PartNumber.Equals("G1316B") || PartNumber.Equals("G1316C"))
           {
             // Status registers are named by appending the TCC number, e.g. the second matching
             // module reads "LeoThermostatStatus2".
-            String OptValveType = m_ChemRegLib.reg("LeoThermostatStatus" + OnlineOptValveTctNum.ToString()).obj(1)["OptValvePort"].Value.ToString();
+            String OptValveType = m_ChemRegLib.reg("LeoThermostatStatus" + TccNumber.ToString()).obj(1)["OptValvePort"].Value.ToString();
             // Convert.ToInt16 throws on values above 32767; the exception lands in the catch below
             // and the method returns the thermostats listed before this one.
-            Int32 OptMaxPressure = Convert.ToInt16(m_ChemRegLib.reg("LeoThermostatStatus" + OnlineOptValveTctNum.ToString()).obj(1)["OptMaxPressure"].Value);
+            Int32 OptMaxPressure = Convert.ToInt16(m_ChemRegLib.reg("LeoThermostatStatus" + TccNumber.ToString()).obj(1)["OptMaxPressure"].Value);
 
             OnlineThermostat thermostat = new OnlineThermostat();
-            thermostat.Tccnumber = OnlineOptValveTctNum;
+            thermostat.Tccnumber = TccNumber;
             thermostat.Product = PartNumber;
-            thermostat.Serial = mod_inf_tb[TableBuilder, "serialNumber"].ToString();
+            thermostat.Serial = tbModuleInfo[iRow, "serialNumber"].ToString();
             thermostat.ValveOpt = " ";
 
             thermostat.ValveOpt = OptValveType;
@@ -106,7 +106,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                 thermostat.ValveOpt += Resource.resString_highPress;
             }
 
-            OnlineOptValveTctNum++;
+            TccNumber++;
             OnlineThermostatList.Add(thermostat);
           }
         }
@@ -148,11 +148,11 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
     public bool IsPumpConfigured()
     {
 
-      double dPIResult = 0;
+      double dPumpCount = 0;
       // The pump count comes from the plug-in variable; any positive value means at least one pump
       // is present.
-      this.m_PlugInCP.GetVarNumber(VaNames.PlugInNames.Pump, ref dPIResult);
-      if (dPIResult > 0)
+      this.m_PlugInCP.GetVarNumber(VaNames.PlugInNames.Pump, ref dPumpCount);
+      if (dPumpCount > 0)
         return true;
       return false;
 
@@ -171,7 +171,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
       {
         ArrayList OnlineTccColls = GetOnlineTCCs();
         OnlineThermostat thermostat = new OnlineThermostat();
-        string strTemp;
+        string OnlineProductSerial;
 
         bool IsModuleFound = false;
         // Fewer online modules than saved ones means at least one is missing, so the per-row
@@ -187,11 +187,11 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
           for (int iOnlineTable = 0; iOnlineTable < OnlineTccColls.Count; iOnlineTable++)
           {
             thermostat = (OnlineThermostat)OnlineTccColls[iOnlineTable];
-            strTemp = thermostat.Product + " (" + thermostat.Serial + ")";
+            OnlineProductSerial = thermostat.Product + " (" + thermostat.Serial + ")";
 
             // The saved text must equal the rebuilt "Product (Serial)" exactly, including spacing
             // and case.
-            if (m_Config.m_ClusteredThermostat.ClusteredThermostat[iSavedTable].ProductSerial.sValue.Equals(strTemp))
+            if (m_Config.m_ClusteredThermostat.ClusteredThermostat[iSavedTable].ProductSerial.sValue.Equals(OnlineProductSerial))
             {
               IsModuleFound = true;
               break;

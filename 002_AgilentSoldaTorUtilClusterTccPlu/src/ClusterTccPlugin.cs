@@ -162,7 +162,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             {
                 bool used = usage == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASCOLUMN
                     ? Convert.ToInt32(cols[row, "Usage"]) == usage && cols[row, "ColumnID"].ToString() == method["ColumnID"].Value.ToString()
-                    : (usage == 2 || usage == 3) && Convert.ToInt32(cols[row, "Usage"]) == usage;
+                    : (usage == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASBYPASS || usage == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASWASTE)
+                        && Convert.ToInt32(cols[row, "Usage"]) == usage;
                 Obj tcc = m_ChemRegLib.reg("LeoThermostatStatus" + Convert.ToInt32(cols[row, "TccNo"])).obj(1);
                 if (!used || !tcc.Exists)
                     continue;

@@ -88,6 +88,15 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
     Waste              //  = 3
   }
   /// <summary>
+  /// The Usage codes of the InstalledCols table and the cluster method's CSV_Usage.
+  /// </summary>
+  public enum LeoThermostatClusterStatus_ColumnUsage
+  {
+    USEDASCOLUMN = 1,
+    USEDASBYPASS = 2,
+    USEDASWASTE = 3
+  }
+  /// <summary>
   /// GlobalConstants class encapsulates strings (e.g. keys used in dictionaries)
   /// </summary>
   public class GlobalConstants

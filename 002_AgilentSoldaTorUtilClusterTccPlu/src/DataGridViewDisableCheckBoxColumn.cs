@@ -53,14 +53,4 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
       ControlPaint.DrawCheckBox(graphics, box, ButtonState.Inactive | (isChecked ? ButtonState.Checked : ButtonState.Normal));
     }
   }
-
-  /// <summary>
-  /// The Usage codes of the InstalledCols table and the cluster method's CSV_Usage.
-  /// </summary>
-  public enum LeoThermostatClusterStatus_ColumnUsage
-  {
-    USEDASCOLUMN = 1,
-    USEDASBYPASS = 2,
-    USEDASWASTE = 3
-  }
 }

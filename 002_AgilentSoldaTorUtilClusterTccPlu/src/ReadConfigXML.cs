@@ -39,17 +39,16 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 			XMLSettingsSerializer ser = new XMLSettingsSerializer();
 			// The current m_Config is handed to the serializer by reference, and the result is
 			// cast back only after deserializing.
-			object scratch = m_Config;
+			object configObject = m_Config;
 
 			try
 			{
-				bool fileexists = System.IO.File.Exists(XmlFile);
 				// When the file is missing, the register is left untouched and m_Config keeps its
 				// earlier value, which is null on the first read.
-				if( fileexists)
+				if (System.IO.File.Exists(XmlFile))
 				{
-					ser.Deserialize(XmlFile, ref scratch, 1);
-					m_Config = (Config) scratch;
+					ser.Deserialize(XmlFile, ref configObject, (int)EnumXmlSettingsID.CONFIG);
+					m_Config = (Config) configObject;
 
                     // The table is emptied and then resized to exactly one row per configured
                     // column, so rows from an earlier, longer configuration never linger.
@@ -75,10 +74,10 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                         // Usage 2 and 3 replace the ColumnID written above with a localized label,
                         // so these checks must stay after the ColumnID write or the label would be
                         // overwritten.
-                        if (m_Config.m_ColumnConfiguration.ColumnConfiguration[i].Usage.dValue == 2)
+                        if (m_Config.m_ColumnConfiguration.ColumnConfiguration[i].Usage.dValue == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASBYPASS)
                             m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "ColumnID"] = Resource.resString_Bypass;
 
-                        if (m_Config.m_ColumnConfiguration.ColumnConfiguration[i].Usage.dValue == 3)
+                        if (m_Config.m_ColumnConfiguration.ColumnConfiguration[i].Usage.dValue == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASWASTE)
                             m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "ColumnID"] = Resource.resString_Waste;
 						m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "Usage"] = m_Config.m_ColumnConfiguration.ColumnConfiguration[i].Usage.dValue;
 						m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "ValvePos"] = m_Config.m_ColumnConfiguration.ColumnConfiguration[i].ValvePosition.dValue;

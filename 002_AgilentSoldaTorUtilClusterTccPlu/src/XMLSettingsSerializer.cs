@@ -82,7 +82,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             // external entities.
             settings.DtdProcessing = DtdProcessing.Prohibit;
             settings.XmlResolver = null;
-            obj = (Config)reader.Deserialize(XmlReader.Create(fs, settings));
+            obj = reader.Deserialize(XmlReader.Create(fs, settings));
           }
           catch (Exception)
           {
@@ -117,7 +117,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
           case ((int)EnumXmlSettingsID.CONFIG):
 
             serializer = new XmlSerializer(typeof(Config));
-            serializer.Serialize(fs, (Config)obj);
+            serializer.Serialize(fs, obj);
             break;
           default:
             break;
