@@ -247,7 +247,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             // The value is taken as seconds since 1970-01-01, with no time-zone adjustment. For
             // example, 86400 gives "1/2/1970" and "0:0:0". The fields are not zero-padded.
             DateTime TccTimingTime = new DateTime(1970,1,1);
-            TccTimingTime = TccTimingTime.AddSeconds((double)Convert.ToInt32(tmpArray[0]));
+            TccTimingTime = TccTimingTime.AddSeconds(Convert.ToInt32(tmpArray[0]));
             DateTextBox.Text = TccTimingTime.Month.ToString()+"/"+TccTimingTime.Day.ToString()+"/"+TccTimingTime.Year.ToString();
             TimeTextBox.Text = TccTimingTime.Hour.ToString()+":"+TccTimingTime.Minute.ToString()+":"+TccTimingTime.Second.ToString();
           }
@@ -257,12 +257,11 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             DateLabel.Text = "";
             TimeLabel.Text = "";
             m_AutomaticTurnOn = 2;
-            DateTime TccTimingCurrent = DateTime.Now;
             // DateTime.Now already has Local kind, so ToLocalTime leaves it unchanged and the
             // boxes show local time.
-            DateTime TccTimingCurrentInUtc = TccTimingCurrent.ToLocalTime();
-            DateTextBox.Text = TccTimingCurrentInUtc.Month.ToString()+"/"+TccTimingCurrentInUtc.Day.ToString()+"/"+TccTimingCurrentInUtc.Year.ToString();
-            TimeTextBox.Text = TccTimingCurrentInUtc.Hour.ToString()+":"+TccTimingCurrentInUtc.Minute.ToString()+":"+TccTimingCurrentInUtc.Second.ToString();
+            DateTime TccTimingCurrentLocal = DateTime.Now.ToLocalTime();
+            DateTextBox.Text = TccTimingCurrentLocal.Month.ToString()+"/"+TccTimingCurrentLocal.Day.ToString()+"/"+TccTimingCurrentLocal.Year.ToString();
+            TimeTextBox.Text = TccTimingCurrentLocal.Hour.ToString()+":"+TccTimingCurrentLocal.Minute.ToString()+":"+TccTimingCurrentLocal.Second.ToString();
           }
         }
         else
@@ -279,10 +278,9 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             TimeLabel.Text = "";
             m_AutomaticTurnOn = 2;
           }
-          DateTime TccTimingCurrent = DateTime.Now;
-          DateTime TccTimingCurrentInUtc = TccTimingCurrent.ToLocalTime();
-          DateTextBox.Text = TccTimingCurrentInUtc.Month.ToString()+"/"+TccTimingCurrentInUtc.Day.ToString()+"/"+TccTimingCurrentInUtc.Year.ToString();
-          TimeTextBox.Text = TccTimingCurrentInUtc.Hour.ToString()+":"+TccTimingCurrentInUtc.Minute.ToString()+":"+TccTimingCurrentInUtc.Second.ToString();
+          DateTime TccTimingCurrentLocal = DateTime.Now.ToLocalTime();
+          DateTextBox.Text = TccTimingCurrentLocal.Month.ToString()+"/"+TccTimingCurrentLocal.Day.ToString()+"/"+TccTimingCurrentLocal.Year.ToString();
+          TimeTextBox.Text = TccTimingCurrentLocal.Hour.ToString()+":"+TccTimingCurrentLocal.Minute.ToString()+":"+TccTimingCurrentLocal.Second.ToString();
         }        
         // These are the baselines for the change check when saving. Because the comparison is on
         // exact text, retyping "1/2/1970" as "01/02/1970" counts as a change.

@@ -211,10 +211,9 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             // CSV_Usage is read from the cluster method, not the status. Only 1, 2 and 3 are
             // handled. Any other value leaves the three cluster labels showing whatever the
             // previous tick wrote.
-            int CSU = Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["CSV_Usage"].Value);
-            switch(CSU)
+            switch(Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["CSV_Usage"].Value))
             {
-                case 1: 
+                case (int)LeoThermostatClusterStatus_ColumnUsage.USEDASCOLUMN: 
                     ColumnIdSetpointLabel.Text  = m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["ColumnID"].Value.ToString();
                     // -274.0 is below absolute zero, so it cannot be a real reading. It is
                     // compared exactly as a marker for an uncontrolled temperature and shown with
@@ -229,14 +228,14 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                     else
                         TemperatureSetpointLabel.Text = String.Format("{0:0.0}", m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["Temp"].Value) + Resource.resString_Celsius;
                     break;
-                case 2:
+                case (int)LeoThermostatClusterStatus_ColumnUsage.USEDASBYPASS:
                     // In bypass or waste use there is no temperature to show, so both temperature
                     // labels show the not-available text.
                     ColumnIdSetpointLabel.Text = Resource.resString_Bypass;
                     TemperatureActualLabel.Text = Resource.resString_NA;
                     TemperatureSetpointLabel.Text = Resource.resString_NA;
                     break;
-                case 3:
+                case (int)LeoThermostatClusterStatus_ColumnUsage.USEDASWASTE:
                     ColumnIdSetpointLabel.Text = Resource.resString_Waste;
                     TemperatureActualLabel.Text = Resource.resString_NA;
                     TemperatureSetpointLabel.Text = Resource.resString_NA;

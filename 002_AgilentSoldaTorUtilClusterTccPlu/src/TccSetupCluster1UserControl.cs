@@ -412,7 +412,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin {
                     // Offline, or when the text is 10 characters or shorter, the TCC number stands
                     // in as the serial, and that value goes into matching and into the saved
                     // product/serial text.
-                    tempOnlineThermostats[i].Serial = Convert.ToString(tempOnlineThermostats[i].Tccnumber.ToString());
+                    tempOnlineThermostats[i].Serial = tempOnlineThermostats[i].Tccnumber.ToString();
                     }
                 tempOnlineThermostats[i].ValveOpt = ClusteredColumnThermDataGridView.Rows[i].Cells[2].Value.ToString();
                 tempOnlineThermostats[i].InletValve = Convert.ToBoolean(ClusteredColumnThermDataGridView.Rows[i].Cells[3].Value);
@@ -502,28 +502,28 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin {
                 upperPressureLimit[0]=-222;
                 upperPressureLimit[1]=-222;
 
-                int[] cellIndex = new int[2];
-                int CurrCol = 0;
+                int[] rowIndex = new int[2];
+                int slot = 0;
                 int i;
-                String tempString;
+                String valveOption;
 
                 for(i=0; i<ClusteredColumnThermDataGridView.Rows.Count; i++) {
 
-                    if(ClusteredColumnThermDataGridView.Rows[i].Cells[1].Value.ToString().Contains("G1316C") && CurrCol < 2) {
-                        tempString=ClusteredColumnThermDataGridView.Rows[i].Cells[2].Value.ToString();
-                        if(!tempString.Equals("none")){
+                    if(ClusteredColumnThermDataGridView.Rows[i].Cells[1].Value.ToString().Contains("G1316C") && slot < 2) {
+                        valveOption=ClusteredColumnThermDataGridView.Rows[i].Cells[2].Value.ToString();
+                        if(!valveOption.Equals("none")){
                             // A valve option containing "low" rates 440, any other option except
                             // "none" rates 600, and "none" rates 0.
-                            if(tempString.Contains("low")){
-                                upperPressureLimit[CurrCol]=440;
+                            if(valveOption.Contains("low")){
+                                upperPressureLimit[slot]=440;
                                 }
-                            else upperPressureLimit[CurrCol] = 600;
+                            else upperPressureLimit[slot] = 600;
                             }
                         else {
-                            upperPressureLimit[CurrCol] = 0;
+                            upperPressureLimit[slot] = 0;
                             }
-                        cellIndex[CurrCol] = i;
-                        CurrCol++;
+                        rowIndex[slot] = i;
+                        slot++;
                         }
 
                     }
@@ -536,66 +536,66 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin {
                     // locked even though that slot compares as lower.
                     if((upperPressureLimit[0]!=-222 && upperPressureLimit[1]!=-222)) {
 
-                        DataGridViewDisableCheckBoxCell checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[3]);
+                        DataGridViewDisableCheckBoxCell checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[3]);
                         checkCel.Enabled = false;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[3].ReadOnly = true;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[3].Value = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[3].ReadOnly = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[3].Value = true;
 
-                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[4]);
+                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[4]);
                         checkCel.Enabled = false;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[4].ReadOnly = true;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[4].Value = false;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[4].ReadOnly = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[4].Value = false;
 
-                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[3]);
+                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[3]);
                         checkCel.Enabled = false;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[3].ReadOnly = true;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[3].Value = false;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[3].ReadOnly = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[3].Value = false;
 
-                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[4]);
+                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[4]);
                         checkCel.Enabled = false;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[4].ReadOnly = true;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[4].Value = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[4].ReadOnly = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[4].Value = true;
                         }
                     }
                 else if(upperPressureLimit[0]<upperPressureLimit[1]) {
                     if((upperPressureLimit[0] != -222 && upperPressureLimit[1] != -222)) {
-                        DataGridViewDisableCheckBoxCell checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[3]);
+                        DataGridViewDisableCheckBoxCell checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[3]);
                         checkCel.Enabled = false;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[3].ReadOnly = true;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[3].Value = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[3].ReadOnly = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[3].Value = true;
 
-                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[4]);
+                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[4]);
                         checkCel.Enabled = false;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[4].ReadOnly = true;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[4].Value = false;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[4].ReadOnly = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[4].Value = false;
 
-                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[3]);
+                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[3]);
                         checkCel.Enabled = false;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[3].ReadOnly = true;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[3].Value = false;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[3].ReadOnly = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[3].Value = false;
 
-                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[4]);
+                        checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[4]);
                         checkCel.Enabled = false;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[4].ReadOnly = true;
-                        ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[4].Value = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[4].ReadOnly = true;
+                        ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[4].Value = true;
                         }
                     }
                 else if(upperPressureLimit[0] != -222) {
-                    DataGridViewDisableCheckBoxCell checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[3]);
+                    DataGridViewDisableCheckBoxCell checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[3]);
                     checkCel.Enabled = true;
-                    ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[3].ReadOnly = false;
+                    ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[3].ReadOnly = false;
 
-                    checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[4]);
+                    checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[4]);
                     checkCel.Enabled = true;
-                    ClusteredColumnThermDataGridView.Rows[cellIndex[0]].Cells[4].ReadOnly = false;
+                    ClusteredColumnThermDataGridView.Rows[rowIndex[0]].Cells[4].ReadOnly = false;
 
-                    checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[3]);
+                    checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[3]);
                     checkCel.Enabled = true;
-                    ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[3].ReadOnly = false;
+                    ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[3].ReadOnly = false;
 
-                    checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[4]);
+                    checkCel = ((DataGridViewDisableCheckBoxCell)this.ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[4]);
                     checkCel.Enabled = true;
-                    ClusteredColumnThermDataGridView.Rows[cellIndex[1]].Cells[4].ReadOnly = false;
+                    ClusteredColumnThermDataGridView.Rows[rowIndex[1]].Cells[4].ReadOnly = false;
                     }
                 }
             }
@@ -702,7 +702,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin {
                 if(m_ClusterError) {
                     ArrayList tempOnlineAL = m_ClusterPlugin.GetOnlineThermostat();
                     OnlineThermostat temporaryThermostat = new OnlineThermostat();
-                    String tempString2;
+                    String onlineProductSerial;
                     Boolean thermostatIsPresent = false;
                     // Names are collected first and removed in a second pass so that removing rows
                     // does not shift indexes while the first loop is still scanning.
@@ -711,8 +711,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin {
                         thermostatIsPresent = false;
                         for(int k=0; k<tempOnlineAL.Count; k++) {
                             temporaryThermostat = (OnlineThermostat)(tempOnlineAL[k]);
-                            tempString2 = temporaryThermostat.Product + " (" + temporaryThermostat.Serial + ")";
-                            if(ClusteredColumnThermDataGridView.Rows[j].Cells[1].Value.ToString().Equals(tempString2)) {
+                            onlineProductSerial = temporaryThermostat.Product + " (" + temporaryThermostat.Serial + ")";
+                            if(ClusteredColumnThermDataGridView.Rows[j].Cells[1].Value.ToString().Equals(onlineProductSerial)) {
                                 thermostatIsPresent = true;
                                 break;
                                 }
@@ -743,24 +743,23 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin {
         /// returns the configuration.
         /// </summary>
         public Config ValidateSettings(Config config) {
-            Config tempConfig = config;
             // Array.Resize keeps the existing entries up to the new length, so the saved list
             // always ends up with exactly one entry per clustered row.
-            Array.Resize(ref tempConfig.m_ClusteredThermostat.ClusteredThermostat, ClusteredColumnThermDataGridView.Rows.Count);
+            Array.Resize(ref config.m_ClusteredThermostat.ClusteredThermostat, ClusteredColumnThermDataGridView.Rows.Count);
 
             OnlineThermostat[] tempClusteredThermostats = GetClusteredThermostats();
             // Entries are written in grid order, so the order set with Up and Down is the order
             // that is saved.
             for(int i=0; i<ClusteredColumnThermDataGridView.Rows.Count; i++) {
-                tempConfig.m_ClusteredThermostat.ClusteredThermostat[i].TccNumber.dValue = tempClusteredThermostats[i].Tccnumber;
-                tempConfig.m_ClusteredThermostat.ClusteredThermostat[i].ProductSerial.sValue = tempClusteredThermostats[i].Product + " (" + tempClusteredThermostats[i].Serial + ")";
-                tempConfig.m_ClusteredThermostat.ClusteredThermostat[i].ValveOpt.sValue = tempClusteredThermostats[i].ValveOpt;
+                config.m_ClusteredThermostat.ClusteredThermostat[i].TccNumber.dValue = tempClusteredThermostats[i].Tccnumber;
+                config.m_ClusteredThermostat.ClusteredThermostat[i].ProductSerial.sValue = tempClusteredThermostats[i].Product + " (" + tempClusteredThermostats[i].Serial + ")";
+                config.m_ClusteredThermostat.ClusteredThermostat[i].ValveOpt.sValue = tempClusteredThermostats[i].ValveOpt;
                 // Valve flags are stored as 1.0 or 0.0, and SetXMLSettings turns any non-zero
                 // value back into true.
-                tempConfig.m_ClusteredThermostat.ClusteredThermostat[i].Inlet.dValue = Convert.ToDouble(tempClusteredThermostats[i].InletValve);
-                tempConfig.m_ClusteredThermostat.ClusteredThermostat[i].Outlet.dValue = Convert.ToDouble(tempClusteredThermostats[i].OutletValve);
+                config.m_ClusteredThermostat.ClusteredThermostat[i].Inlet.dValue = Convert.ToDouble(tempClusteredThermostats[i].InletValve);
+                config.m_ClusteredThermostat.ClusteredThermostat[i].Outlet.dValue = Convert.ToDouble(tempClusteredThermostats[i].OutletValve);
                 }
-            return tempConfig;
+            return config;
             }
 
         #endregion
