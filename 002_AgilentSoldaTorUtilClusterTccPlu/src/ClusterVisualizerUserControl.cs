@@ -82,21 +82,21 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             }
         }
 
-        public void ClusterVisualizerVisualizeColum(int NoOfTCC, int ColumnColor, int Position)
+        public void ClusterVisualizerVisualizeColumn(int NoOfTCC, int ColumnColor, int Position)
         {
             if (NoOfTCC == 1)
             {
-                // SetColum takes the position first and the colour second, the reverse of this
+                // SetColumn takes the position first and the colour second, the reverse of this
                 // method's parameters, so the arguments must stay swapped here.
-                tccVisualizerUserControl1.SetColum(Position, ColumnColor);
+                tccVisualizerUserControl1.SetColumn(Position, ColumnColor);
             }
             if (NoOfTCC == 2)
             {
-                tccVisualizerUserControl2.SetColum(Position, ColumnColor);
+                tccVisualizerUserControl2.SetColumn(Position, ColumnColor);
             }
             if (NoOfTCC == 3)
             {
-                tccVisualizerUserControl3.SetColum(Position, ColumnColor);
+                tccVisualizerUserControl3.SetColumn(Position, ColumnColor);
             }
         }
 
@@ -124,19 +124,19 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
         /// The same menu instance may be given to several compartments. Passing null removes the
         /// menu from the chosen one.
         /// </summary>
-        public void ClusterVisualizerSetMenuStrip(int NoOfTCC, System.Windows.Forms.ContextMenuStrip Conmenu1)
+        public void ClusterVisualizerSetMenuStrip(int NoOfTCC, System.Windows.Forms.ContextMenuStrip TccContextMenu)
         {
             if (NoOfTCC == 1)
             {
-                tccVisualizerUserControl1.ContextMenuStrip = Conmenu1;
+                tccVisualizerUserControl1.ContextMenuStrip = TccContextMenu;
             }
             if (NoOfTCC == 2)
             {
-                tccVisualizerUserControl2.ContextMenuStrip = Conmenu1;
+                tccVisualizerUserControl2.ContextMenuStrip = TccContextMenu;
             }
             if (NoOfTCC == 3)
             {
-                tccVisualizerUserControl3.ContextMenuStrip = Conmenu1;
+                tccVisualizerUserControl3.ContextMenuStrip = TccContextMenu;
             }
 
         }

@@ -80,7 +80,6 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             {
 
                 TemperatureNumericUpDown.Enabled = TemperatureRadioButton.Checked;
-                ColorConverter ColorConverter = new ColorConverter();                
                 cMicro = '\u00B5';
 
                 #region Installed Columns
@@ -130,7 +129,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                         // A catalogue entry counts as tagged only if description, diameter,
                         // length, particle size and serial all match as strings, so "4.6" and
                         // "4.60" differ.
-                        bool isFound = true;
+                        bool isUntagged = true;
                         for (int k = 0; k < m_TaggedColumns.Count; k++)
                         {
                             TaggedColumn TaggedColumn = (TaggedColumn)m_TaggedColumns[k];                            
@@ -141,12 +140,12 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                                 && (column.ParticleSize.Equals(TaggedColumn.ParticleSize))
                                 && (column.SerialNum.Equals(TaggedColumn.SerialNum)))
                             {
-                                isFound = false;
+                                isUntagged = false;
                                 break;
                             }
                         }
 
-                        if (isFound)
+                        if (isUntagged)
                         {
                             m_AvailableColumns.Add(column);
 
@@ -175,7 +174,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
                     #region Add installed columns               
 
-                double dPostCoolTemp = 0;     
+                double dStandByTemp = 0;     
                 
                 // add an empty string as last item at column id 
                 ColumnIdColumn.Items.Add(" ");
@@ -183,7 +182,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                     for (int i = 0; i < m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols").Rows; i++)
                     {
                         // only if they are usable (Valve port, Colorcode must be set)
-                        if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "Usage"]) == 1)
+                        if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "Usage"]) == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASCOLUMN)
                         {
                             // set a new datagridview row
                             DataGridViewRow datagridRow = new DataGridViewRow();
@@ -244,18 +243,18 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                                         // rows of that TCC keep their selectable ID.
                                         if ( (TaggedColumn.Position == 1 && TagTccLocation == 4) || (TaggedColumn.Position == 2 && TagTccLocation == 5) )
                                         {
-                                            string LocationTemplColumnString = TaggedColumn.ColDescription + ", " + TaggedColumn.ColDiameter + "x" + TaggedColumn.ColLength + "mm, " + TaggedColumn.ParticleSize + cMicro + "m";
+                                            string TaggedColumnString = TaggedColumn.ColDescription + ", " + TaggedColumn.ColDiameter + "x" + TaggedColumn.ColLength + "mm, " + TaggedColumn.ParticleSize + cMicro + "m";
                                             if (!TaggedColumn.SerialNum.Trim().Equals(""))
                                             {
-                                                LocationTemplColumnString += " [" + TaggedColumn.SerialNum + "]";
+                                                TaggedColumnString += " [" + TaggedColumn.SerialNum + "]";
                                             }
 
                                             DataGridViewTextBoxCell cell = new DataGridViewTextBoxCell();
-                                            cell.Value = LocationTemplColumnString;
+                                            cell.Value = TaggedColumnString;
                                             datagridRow.Cells.RemoveAt(2);
                                             datagridRow.Cells.Insert(2, cell);
 
-                                            datagridRow.Cells[2].Value = LocationTemplColumnString;                                            
+                                            datagridRow.Cells[2].Value = TaggedColumnString;                                            
                                             datagridRow.Cells[2].ReadOnly = true;
                                             
                                             datagridRow.Cells[2].Style.ForeColor = Color.Silver;
@@ -287,12 +286,11 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                             }
                             #endregion
 
-                            // Holds the row's StandByTemp, despite the name.
-                            dPostCoolTemp = Convert.ToDouble(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "StandByTemp"]);
+                            dStandByTemp = Convert.ToDouble(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "StandByTemp"]);
 
                             // Values at or below -274 mean "not controlled". The grid then shows
                             // text instead of a number, and the temperature cell stays locked.
-                            if (dPostCoolTemp <= -274)
+                            if (dStandByTemp <= -274)
                             {
                                 datagridRow.Cells[3].Value = false;
                                 datagridRow.Cells[4].Value = "not controlled";
@@ -302,7 +300,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                             else
                             {
                                 datagridRow.Cells[3].Value = true;
-                                datagridRow.Cells[4].Value = dPostCoolTemp;
+                                datagridRow.Cells[4].Value = dStandByTemp;
                                 datagridRow.Cells[4].ReadOnly = false;
                                 datagridRow.Cells[4].Style.ForeColor = Color.Black;
                             }
@@ -470,13 +468,13 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                             // the else branch and take their limits from m_TaggedColumns.
                             if (ColumnIdColumn.Items.Contains(InstalledColumnsDataGridView.Rows[j].Cells[2].Value))
                             {
-                                int ColumnIndex1 = ColumnIdColumn.Items.IndexOf(InstalledColumnsDataGridView.Rows[j].Cells[2].Value);
+                                int AvailableColumnIndex = ColumnIdColumn.Items.IndexOf(InstalledColumnsDataGridView.Rows[j].Cells[2].Value);
                                 // The blank entry added after all available columns is always the
                                 // last item. Choosing it clears the row's column data instead of
                                 // indexing past the end of m_AvailableColumns.
-                                if ((ColumnIndex1 != ColumnIdColumn.Items.Count - 1) && (ColumnIndex1 >= 0))
+                                if ((AvailableColumnIndex != ColumnIdColumn.Items.Count - 1) && (AvailableColumnIndex >= 0))
                                 {
-                                    AvailableColumnStruct column = (AvailableColumnStruct)m_AvailableColumns[ColumnIndex1];
+                                    AvailableColumnStruct column = (AvailableColumnStruct)m_AvailableColumns[AvailableColumnIndex];
 
                                     installedColumns[i, "MaxPh"] = column.MaxPh;
                                     installedColumns[i, "MaxTemp"] = column.MaxTemp;
@@ -808,7 +806,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             for (int i = 0; i < m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols").Rows; i++)
             {
                 // check if they are usable (Valve port, Colorcode must be set)
-                if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "Usage"]) == 1)
+                if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "Usage"]) == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASCOLUMN)
                 {
                     // ColorCode and Location are 1-based in the registry and 0-based here.
                     // ColorCode must be 1 to 8 to index m_ColumnColors.
@@ -823,8 +821,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                     // visualize
                     if (TccIndex > 0)
                     {
-                        clusterVisualizerUserControl1.ClusterVisualizerVisualizeColum(TccIndex, iColorcode, iLocation);
-                        clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(TccIndex, iLocation, 0, iValvenumber);
+                        clusterVisualizerUserControl1.ClusterVisualizerVisualizeColumn(TccIndex, iColorcode, iLocation);
+                        clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(TccIndex, iLocation, (int)ValvePosColor.Control, iValvenumber);
                     }
                 }
             }
@@ -1060,7 +1058,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
             for (int i = 1; i <= clusterStat.tab("InstalledCols").Rows; i++)
             {
-                if (Convert.ToInt32(clusterStat.tab("InstalledCols")[i, "Usage"]) == 1)
+                if (Convert.ToInt32(clusterStat.tab("InstalledCols")[i, "Usage"]) == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASCOLUMN)
                 {
                     iValvePos = Convert.ToInt32(clusterStat.tab("InstalledCols")[i, "ValvePos"]);
                     TccNo = Convert.ToInt32(clusterStat.tab("InstalledCols")[i, "TccNo"]);
@@ -1073,19 +1071,19 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                     // match.
                     if(clusterVisualizerUserControl1.ClusterVisualizerGetTitle(1).Contains(TccNo.ToString()))
                     {
-                        // Passes 1 for every used valve position. ColumnComboBox_SelectedChanged
+                        // Passes 1 for every used valve position. ShowSelectedValvePosition
                         // later passes 1 only for the selected row.
-                        clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(1, LocationNo, 1, iValvePos);
+                        clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(1, LocationNo, (int)ValvePosColor.Higlighted, iValvePos);
                     }
 
                     if (clusterVisualizerUserControl1.ClusterVisualizerGetTitle(2).Contains(TccNo.ToString()))
                     {
-                        clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(2, LocationNo, 1, iValvePos);
+                        clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(2, LocationNo, (int)ValvePosColor.Higlighted, iValvePos);
                     }
 
                     if (clusterVisualizerUserControl1.ClusterVisualizerGetTitle(3).Contains(TccNo.ToString()))
                     {
-                        clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(3, LocationNo, 1, iValvePos);
+                        clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(3, LocationNo, (int)ValvePosColor.Higlighted, iValvePos);
                     }
 
                 }
@@ -1116,7 +1114,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
         private void InstalledColumnsDataGridView_SelectionChanged(object sender, EventArgs e)
         {            
-            ColumnComboBox_SelectedChanged();
+            ShowSelectedValvePosition();
         }
 
 
@@ -1125,7 +1123,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
         /// with 0. With no selection, checkValvePosGui stays 0 and only VisualizeConfig's drawing
         /// remains.
         /// </summary>
-        private void ColumnComboBox_SelectedChanged() 
+        private void ShowSelectedValvePosition() 
         {
             int checkValvePos, checkLocation;
             int checkValvePosGui = 0;
@@ -1154,7 +1152,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             {
 
                 // check if they are usable (Valve port, Colorcode must be set)
-                if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "Usage"]) == 1)
+                if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "Usage"]) == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASCOLUMN)
                 {
 
                     
@@ -1176,11 +1174,11 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                         {
                             if (checkValvePos == checkValvePosGui)
                             {
-                                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(TccIndex, checkLocation, 1, checkValvePos);
+                                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(TccIndex, checkLocation, (int)ValvePosColor.Higlighted, checkValvePos);
                             }
                             else
                             {
-                                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(TccIndex, checkLocation, 0, checkValvePos);
+                                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(TccIndex, checkLocation, (int)ValvePosColor.Control, checkValvePos);
                             }
                         }
                     }

@@ -300,7 +300,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
       double lStopTime;
       double lUseMasterTime;
       double lPostime;
-      int lRow;
+      int lUsage;
       double lDValue;
 
       try
@@ -441,11 +441,11 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
         {
           if (mColumnRadioButtons[i].Checked)
           {
-            lRow = Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "Usage"]);
+            lUsage = Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "Usage"]);
             // The usage code comes from the checked button's installed column row. A code other
             // than the three below leaves ColumnID as it was.
-            m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["CSV_Usage"].Value = lRow;          
-            switch (lRow)
+            m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["CSV_Usage"].Value = lUsage;          
+            switch (lUsage)
             {            
               case (int)LeoThermostatClusterStatus_ColumnUsage.USEDASCOLUMN:
                 m_ChemRegLib.reg("LeoThermostatClusterMethod1").obj(1)["ColumnID"].Value = m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[i + 1, "ColumnId"];
@@ -565,7 +565,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
     {
       for (int i = 0; i < TimeTabelDataGridView.Rows.Count; i++)
       {
-        TimeTabelDataGridView.Rows[i].Cells[0].Value = (Convert.ToInt32(TimeTabelDataGridView.Rows[i].Index + 1));        
+        TimeTabelDataGridView.Rows[i].Cells[0].Value = TimeTabelDataGridView.Rows[i].Index + 1;        
       }
     }    
 
@@ -606,7 +606,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
       for (int row = 0; row < m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols").Rows; row++)
       {
-        if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[row + 1, "Usage"]) == 1)
+        if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[row + 1, "Usage"]) == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASCOLUMN)
         {
           // ColorCode and Location are stored 1-based and passed on 0-based, e.g. Location 1
           // becomes position 0.
@@ -619,7 +619,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
           }
           if (tccWin > 0)
           {
-            clusterVisualizerUserControl1.ClusterVisualizerVisualizeColum(tccWin, mColor, mPos);
+            clusterVisualizerUserControl1.ClusterVisualizerVisualizeColumn(tccWin, mColor, mPos);
           }
         }
       }
@@ -656,7 +656,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
       for (int rowind = 0; rowind < m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols").Rows; rowind++)
       {
-        if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[rowind + 1, "Usage"]) == 1)
+        if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[rowind + 1, "Usage"]) == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASCOLUMN)
         {
           mPos = Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[rowind + 1, "Location"]) - 1;          
           mTcc = Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[rowind + 1, "TccNo"]);
@@ -674,12 +674,12 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
               // The selected column is drawn and its valve set to 1, and the others get -1.
               if (mValvePos == buttonIndex)
               {
-                clusterVisualizerUserControl1.ClusterVisualizerVisualizeColum(tccWin, mColor, mPos);
-                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(tccWin, mPos, 1, mValvePos);
+                clusterVisualizerUserControl1.ClusterVisualizerVisualizeColumn(tccWin, mColor, mPos);
+                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(tccWin, mPos, (int)ValvePosColor.Higlighted, mValvePos);
               }
               else
               {
-                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(tccWin, mPos, -1, mValvePos);
+                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(tccWin, mPos, (int)ValvePosColor.Invisible, mValvePos);
               }
             }
           }
@@ -825,19 +825,19 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
       // The ID sits between the first '(' and ')'. For "xy (12)", iStart is 4 and the length 2,
       // giving "12". Text without both brackets makes Substring throw.
       int iStart = ColumnComboBox.Text.IndexOf('(') + 1;
-      int iFinish = ColumnComboBox.Text.IndexOf(')') - iStart;
+      int iLength = ColumnComboBox.Text.IndexOf(')') - iStart;
 
       // Clears all three views before the matching valves are redrawn.
       clusterVisualizerUserControl1.ClusterVisualizerClearTcc(1);
       clusterVisualizerUserControl1.ClusterVisualizerClearTcc(2);
       clusterVisualizerUserControl1.ClusterVisualizerClearTcc(3);
 
-      selectedColId = ColumnComboBox.Text.Substring(iStart, iFinish);
+      selectedColId = ColumnComboBox.Text.Substring(iStart, iLength);
 
       for (int rowind = 0; rowind < m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols").Rows; rowind++)
       {
 
-        if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[rowind + 1, "Usage"]) == 1)
+        if (Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[rowind + 1, "Usage"]) == (int)LeoThermostatClusterStatus_ColumnUsage.USEDASCOLUMN)
         {
 
           mLocation = Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[rowind + 1, "Location"]) - 1;
@@ -854,11 +854,11 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
               // The matching column gets valve state 1, the rest 0.
               if (mColID == selectedColId)
               {
-                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(mTccWin, mLocation, 1, mPosId);
+                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(mTccWin, mLocation, (int)ValvePosColor.Higlighted, mPosId);
               }
               else
               {
-                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(mTccWin, mLocation, 0, mPosId);
+                clusterVisualizerUserControl1.ClusterVisualizerSetValvePos(mTccWin, mLocation, (int)ValvePosColor.Control, mPosId);
               }
             }
           }

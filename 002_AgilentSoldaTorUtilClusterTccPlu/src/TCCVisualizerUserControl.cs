@@ -75,18 +75,18 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 			return true;
 		}
 
-		public bool SetColum(int Position, int color)
+		public bool SetColumn(int Position, int color)
 		{
 			Bitmap bitmap = null;
-			bool long_column = true;
-			if (Position == 8 || Position == 5 || Position == 2)
+			bool short_column = true;
+			if (Position == (int)ColumnPosition.Lower_left_right || Position == (int)ColumnPosition.Middle_left_right || Position == (int)ColumnPosition.Upper_left_right)
 			{
-				long_column = false;
+				short_column = false;
 			}
 			switch (color)
 			{
-				case 5:
-					if (long_column)
+				case (int)ColumnColor.Black:
+					if (short_column)
 					{
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_short_black);
 					}
@@ -95,8 +95,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_long_black);
 					}
 					break;
-				case 1:
-					if (long_column)
+				case (int)ColumnColor.Blue:
+					if (short_column)
 					{
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_short_dark_blue);
 					}
@@ -105,8 +105,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_long_dark_blue);
 					}
 					break;
-				case 3:
-					if (long_column)
+				case (int)ColumnColor.Lightblue:
+					if (short_column)
 					{
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_short_light_blue);
 					}
@@ -115,8 +115,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_long_light_blue);
 					}
 					break;
-				case 2:
-					if (long_column)
+				case (int)ColumnColor.Green:
+					if (short_column)
 					{
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_short_green);
 					}
@@ -125,8 +125,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_long_green);
 					}
 					break;
-				case 0:
-					if (long_column)
+				case (int)ColumnColor.Red:
+					if (short_column)
 					{
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_short_red);
 					}
@@ -135,8 +135,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_long_red);
 					}
 					break;
-				case 6:
-					if (long_column)
+				case (int)ColumnColor.White:
+					if (short_column)
 					{
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_short_white);
 					}
@@ -145,8 +145,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_long_white);
 					}
 					break;
-				case 4:
-					if (long_column)
+				case (int)ColumnColor.Yellow:
+					if (short_column)
 					{
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_short_yellow);
 					}
@@ -155,8 +155,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_long_yellow);
 					}
 					break;
-				case 7:
-					if (long_column)
+				case (int)ColumnColor.Gray:
+					if (short_column)
 					{
 						bitmap = new Bitmap(global::ClusterTccPlugin.Properties.Resources.Column_short_gray);
 					}
@@ -174,49 +174,49 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 			bitmap.MakeTransparent();
 			switch (Position)
 			{
-				case 0:
+				case (int)ColumnPosition.Upper_left:
 					this.TCCLeft_1pictureBox.Image = bitmap;
 					this.TCCLeft_1pictureBox.Visible = true;
 					this.TCC_1pictureBox.Visible = false;
 					break;
-				case 1:
+				case (int)ColumnPosition.Upper_right:
 					this.TCCRight_1pictureBox.Image = bitmap;
 					this.TCCRight_1pictureBox.Visible = true;
 					this.TCC_1pictureBox.Visible = false;
 					break;
-				case 2:
+				case (int)ColumnPosition.Upper_left_right:
 					this.TCC_1pictureBox.Image = bitmap;
 					this.TCC_1pictureBox.Visible = true;
 					this.TCCLeft_1pictureBox.Visible = false;
 					this.TCCRight_1pictureBox.Visible = false;
 					break;
-				case 3:
+				case (int)ColumnPosition.Middle_left:
 					this.TCCLeft_2pictureBox.Image = bitmap;
 					this.TCCLeft_2pictureBox.Visible = true;
 					this.TCC_2pictureBox.Visible = false;
 					break;
-				case 4:
+				case (int)ColumnPosition.Middle_right:
 					this.TCCRight_2pictureBox.Image = bitmap;
 					this.TCCRight_2pictureBox.Visible = true;
 					this.TCC_2pictureBox.Visible = false;
 					break;
-				case 5:
+				case (int)ColumnPosition.Middle_left_right:
 					this.TCC_2pictureBox.Image = bitmap;
 					this.TCC_2pictureBox.Visible = true;
 					this.TCCLeft_2pictureBox.Visible = false;
 					this.TCCRight_2pictureBox.Visible = false;
 					break;
-				case 6:
+				case (int)ColumnPosition.Lower_left:
 					this.TCCLeft_3pictureBox.Image = bitmap;
 					this.TCCLeft_3pictureBox.Visible = true;
 					this.TCC_3pictureBox.Visible = false;
 					break;
-				case 7:
+				case (int)ColumnPosition.Lower_right:
 					this.TCCRight_3pictureBox.Image = bitmap;
 					this.TCCRight_3pictureBox.Visible = true;
 					this.TCC_3pictureBox.Visible = false;
 					break;
-				case 8:
+				case (int)ColumnPosition.Lower_left_right:
 					this.TCC_3pictureBox.Image = bitmap;
 					this.TCC_3pictureBox.Visible = true;
 					this.TCCLeft_3pictureBox.Visible = false;
@@ -286,7 +286,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 			else
 			{
 				label.Text = ValvePos.ToString();
-				if (color == 0)
+				if (color == (int)ValvePosColor.Control)
 				{
 					label.BackColor = SystemColors.Control;
 				}

@@ -65,48 +65,48 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
         public void SetClusteredTccs(OnlineThermostat[] ClusteredThermostat, bool IsClusterChanged)
         {
             m_IsClusterChanged = IsClusterChanged;
-            bool editOn = false;
+            bool hasValve = false;
             this.ClusteredThermostat = ClusteredThermostat;
-            // edit[0] is the blank unassigned choice, and edit[1..3] hold the TCC numbers of slots
-            // 1..3 as strings. A two-unit cluster leaves edit[3] out of the list.
-            object[] edit = new object[4];
-            String t = "";
-            edit[0] = "";
+            // tccNoItems[0] is the blank unassigned choice, and tccNoItems[1..3] hold the TCC numbers
+            // of slots 1..3 as strings. A two-unit cluster leaves tccNoItems[3] out of the list.
+            object[] tccNoItems = new object[4];
+            String tccInfo = "";
+            tccNoItems[0] = "";
             this.TccNumberComboBox.Items.Clear();
             // The cooler list gets a blank entry plus each unit whose product string does not
             // contain G1316A.
             TccNumberComboBox.Items.Add(""); //option to go unspecific
 
             this.TccLabel1.Text = "TCC" + this.ClusteredThermostat[0].Tccnumber;
-            t = ClusteredThermostat[0].Product + " (" + ClusteredThermostat[0].Serial + ")";
+            tccInfo = ClusteredThermostat[0].Product + " (" + ClusteredThermostat[0].Serial + ")";
             if (ClusteredThermostat[0].InletValve)
             {
-                t += " Inlet";
+                tccInfo += " Inlet";
             }
             else if (ClusteredThermostat[0].OutletValve)
             {
-                t += " Outlet";
+                tccInfo += " Outlet";
             }
 
-            clusterVisualizerUserControl1.ClusterVisualizerSetTccInfo(1, t);
+            clusterVisualizerUserControl1.ClusterVisualizerSetTccInfo(1, tccInfo);
 
-            edit[1] = this.ClusteredThermostat[0].Tccnumber.ToString();
+            tccNoItems[1] = this.ClusteredThermostat[0].Tccnumber.ToString();
      
-            if (!ClusteredThermostat[0].Product.ToString().Contains("G1316A"))
+            if (!ClusteredThermostat[0].Product.Contains("G1316A"))
             {
                 TccNumberComboBox.Items.Add(ClusteredThermostat[0].Tccnumber.ToString());
             }
 
             if (ClusteredThermostat[0].ValveOpt != "none")
             {
-                editOn = true;
+                hasValve = true;
             }
             else
             {
-                editOn = false;
+                hasValve = false;
             }
 
-            clusterVisualizerUserControl1.ClusterVisualizerVisualizeTCC(1, editOn, this.TccLabel1.Text);
+            clusterVisualizerUserControl1.ClusterVisualizerVisualizeTCC(1, hasValve, this.TccLabel1.Text);
 
             // Records which visualizer slot shows this TCC number, for VisualizeConfig to look up.
             // The number must be below MaxNumberOfTCCs.
@@ -115,56 +115,56 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
             this.TccLabel2.Text = "TCC" + this.ClusteredThermostat[1].Tccnumber;
 
-            t = ClusteredThermostat[1].Product + " (" + ClusteredThermostat[1].Serial + ")";
+            tccInfo = ClusteredThermostat[1].Product + " (" + ClusteredThermostat[1].Serial + ")";
             if (ClusteredThermostat[1].InletValve)
             {
-                t += " Inlet";
+                tccInfo += " Inlet";
             }
             else if (ClusteredThermostat[1].OutletValve)
             {
-                t += " Outlet";
+                tccInfo += " Outlet";
             }
-            clusterVisualizerUserControl1.ClusterVisualizerSetTccInfo(2, t);
+            clusterVisualizerUserControl1.ClusterVisualizerSetTccInfo(2, tccInfo);
 
-            edit[2] = this.ClusteredThermostat[1].Tccnumber.ToString();
+            tccNoItems[2] = this.ClusteredThermostat[1].Tccnumber.ToString();
      
-            if (!ClusteredThermostat[1].Product.ToString().Contains("G1316A"))
+            if (!ClusteredThermostat[1].Product.Contains("G1316A"))
             {
                 TccNumberComboBox.Items.Add(ClusteredThermostat[1].Tccnumber.ToString());
             }
 
             if (ClusteredThermostat[1].ValveOpt != "none")
             {
-                editOn = true;
+                hasValve = true;
             }
             else
             {
-                editOn = false;
+                hasValve = false;
             }
 
             mTCCIndex[this.ClusteredThermostat[1].Tccnumber] = 2;
             
-            clusterVisualizerUserControl1.ClusterVisualizerVisualizeTCC(2, editOn, this.TccLabel2.Text);
+            clusterVisualizerUserControl1.ClusterVisualizerVisualizeTCC(2, hasValve, this.TccLabel2.Text);
 
             if (ClusteredThermostat.Length > 2)
             {
                 this.TccLabel3.Text = "TCC" + this.ClusteredThermostat[2].Tccnumber;
 
-                t = ClusteredThermostat[2].Product + " (" + ClusteredThermostat[2].Serial + ")";
+                tccInfo = ClusteredThermostat[2].Product + " (" + ClusteredThermostat[2].Serial + ")";
                 if (ClusteredThermostat[2].InletValve)
                 {
-                    t += " Inlet";
+                    tccInfo += " Inlet";
                 }
                 else if (ClusteredThermostat[2].OutletValve)
                 {
-                    t += " Outlet";
+                    tccInfo += " Outlet";
                 }
 
-                clusterVisualizerUserControl1.ClusterVisualizerSetTccInfo(3, t);
+                clusterVisualizerUserControl1.ClusterVisualizerSetTccInfo(3, tccInfo);
 
-                edit[3] = this.ClusteredThermostat[2].Tccnumber.ToString();
+                tccNoItems[3] = this.ClusteredThermostat[2].Tccnumber.ToString();
      
-                if (!ClusteredThermostat[2].Product.ToString().Contains("G1316A"))
+                if (!ClusteredThermostat[2].Product.Contains("G1316A"))
                 {
                     TccNumberComboBox.Items.Add(ClusteredThermostat[2].Tccnumber.ToString());
                 }
@@ -179,17 +179,17 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
                 if (ClusteredThermostat[2].ValveOpt != "none")
                 {
-                    editOn = true;
+                    hasValve = true;
                 }
                 else
                 {
-                    editOn = false;
+                    hasValve = false;
                 }
 
-                clusterVisualizerUserControl1.ClusterVisualizerVisualizeTCC(3, editOn, this.TccLabel3.Text);
+                clusterVisualizerUserControl1.ClusterVisualizerVisualizeTCC(3, hasValve, this.TccLabel3.Text);
 
                 this.TccNoColumn.Items.Clear();
-                this.TccNoColumn.Items.AddRange(edit);
+                this.TccNoColumn.Items.AddRange(tccNoItems);
 
             }
             else
@@ -202,9 +202,9 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
                 this.TccNoColumn.Items.Clear();
 
-                this.TccNoColumn.Items.Add(edit[0]);
-                this.TccNoColumn.Items.Add(edit[1]);
-                this.TccNoColumn.Items.Add(edit[2]);
+                this.TccNoColumn.Items.Add(tccNoItems[0]);
+                this.TccNoColumn.Items.Add(tccNoItems[1]);
+                this.TccNoColumn.Items.Add(tccNoItems[2]);
             }
         }
 
@@ -240,8 +240,6 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             clusterVisualizerUserControl1.ClusterVisualizerClearTcc(2);
             clusterVisualizerUserControl1.ClusterVisualizerClearTcc(3);
 
-            ColorConverter converter = new ColorConverter();
-
             for (int i = 0; i < this.ColumnConfigDataGridView.Rows.Count; i++)
             {
                 // The + 1 makes Column equal 1, its stored usage code; only column rows are drawn.
@@ -268,7 +266,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                     }
                     // The row's TCC number picks the visualizer slot through mTCCIndex.
                     tccIndex = mTCCIndex[System.Convert.ToInt16(this.ColumnConfigDataGridView.Rows[i].Cells[3].Value)];
-                    clusterVisualizerUserControl1.ClusterVisualizerVisualizeColum(tccIndex, colorIndex, indexOfLocation);
+                    clusterVisualizerUserControl1.ClusterVisualizerVisualizeColumn(tccIndex, colorIndex, indexOfLocation);
                 }
             }
         }
@@ -297,7 +295,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                
                 //definition of Location cell in the row
                 String oLocation = this.ColumnConfigDataGridView.Rows[RowIndex].Cells[4].Value.ToString();
-                int indexOfCol = this.LocationColumn.Items.IndexOf(oLocation);
+                int locationIndex = this.LocationColumn.Items.IndexOf(oLocation);
 
                 bool mismatch = false;
 
@@ -329,13 +327,13 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
                             if (oU.Equals(oUsage) && oT == oTccNo)
                             {
-                                int indexOfRow = this.LocationColumn.Items.IndexOf(oL);
+                                int otherLocationIndex = this.LocationColumn.Items.IndexOf(oL);
                                 // both are in the same place
-                                if (indexOfRow == indexOfCol)
+                                if (otherLocationIndex == locationIndex)
                                 {
                                     // Index 9 is "none", which never clashes, so any number of
                                     // rows may share it.
-                                    if (indexOfCol != 9)
+                                    if (locationIndex != 9)
                                     {
                                         mismatch = true;
                                         break;
@@ -345,16 +343,16 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                                 else
                                 {
                                     // split value of locationcolumn
-                                    char[] tmpC = { ' ' };
+                                    char[] separator = { ' ' };
 
                                     // The first word of the location text is the level, so only
                                     // rows on the same level are compared here.
-                                    if (oLocation.Split(tmpC)[0].Equals(oL.Split(tmpC)[0]))
+                                    if (oLocation.Split(separator)[0].Equals(oL.Split(separator)[0]))
                                     {
                                         // only one left and one right place in the same row fit together
-                                        if (!(((indexOfRow % 3 == 0) && (indexOfCol % 3 == 1)) || ((indexOfRow % 3 == 1) && (indexOfCol % 3 == 0))))
+                                        if (!(((otherLocationIndex % 3 == 0) && (locationIndex % 3 == 1)) || ((otherLocationIndex % 3 == 1) && (locationIndex % 3 == 0))))
                                         {
-                                           if ( indexOfCol!=9)
+                                           if ( locationIndex!=9)
                                            {
                                                mismatch = true;
                                                break;
@@ -377,8 +375,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                     // Registry rows are 1-based and Location is stored 1-based (1..10), hence
                     // RowIndex + 1 and the - 1 to get back a LocationColumn index. A stored TccNo
                     // of 0 means no TCC was assigned.
-                    int indexOfCol2 =   System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1,"Location"]) -1;
-                    int oTccNo2 = System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1, "TccNo"]);
+                    int savedLocationIndex =   System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1,"Location"]) -1;
+                    int savedTccNo = System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1, "TccNo"]);
 
                     // restore old settings
                     DataGridViewRow tmprow = this.ColumnConfigDataGridView.Rows[RowIndex];
@@ -387,13 +385,13 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                     // location otherwise.
                     if (ColumnIndex == 3)
                     {
-                        if (oTccNo2 == 0)
+                        if (savedTccNo == 0)
                         {
                             tmprow.Cells[3].Value = ""; 
                         }
-                        else if (this.TccNoColumn.Items.Contains(oTccNo2.ToString()))
+                        else if (this.TccNoColumn.Items.Contains(savedTccNo.ToString()))
                         {
-                            tmprow.Cells[3].Value = oTccNo2.ToString();
+                            tmprow.Cells[3].Value = savedTccNo.ToString();
                         }
                         else
                         {
@@ -403,7 +401,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                     }
                     else
                     {
-                        tmprow.Cells[4].Value = this.LocationColumn.Items[indexOfCol2];
+                        tmprow.Cells[4].Value = this.LocationColumn.Items[savedLocationIndex];
                     }
 
                
@@ -433,45 +431,45 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                     // The copy keeps its valve position, colour and TCC number.
                     switch (ColumnConfigDataGridView.Rows[RowIndex].Cells[ColumnIndex].Value.ToString())
                     {
-                        case "Bypass":
+                        case GlobalConstants.cs_Bypass:
                             // Search for another bypass column
                             for (int i = 0; i < ColumnConfigDataGridView.Rows.Count; i++)
                             {
                                 if (ColumnConfigDataGridView.Rows[i].Cells[ColumnIndex].Value.ToString().Equals(Resource.resString_Bypass) && (i != RowIndex))
                                 {
                                     // save old settings
-                                    DataGridViewRow tmpdgvrr = new DataGridViewRow();
-                                    tmpdgvrr.CreateCells(ColumnConfigDataGridView);
-                                    tmpdgvrr.Cells[0].Value = this.ColumnConfigDataGridView.Rows[i].Cells[0].Value;
-                                    tmpdgvrr.Cells[1].Style.BackColor = this.ColumnConfigDataGridView.Rows[i].Cells[1].Style.BackColor;
-                                    tmpdgvrr.Cells[2].Value = "";
-                                    tmpdgvrr.Cells[3].Value = this.ColumnConfigDataGridView.Rows[i].Cells[3].Value;
-                                    tmpdgvrr.Cells[4].Value = Resource.resString_none;
+                                    DataGridViewRow clearedRow = new DataGridViewRow();
+                                    clearedRow.CreateCells(ColumnConfigDataGridView);
+                                    clearedRow.Cells[0].Value = this.ColumnConfigDataGridView.Rows[i].Cells[0].Value;
+                                    clearedRow.Cells[1].Style.BackColor = this.ColumnConfigDataGridView.Rows[i].Cells[1].Style.BackColor;
+                                    clearedRow.Cells[2].Value = "";
+                                    clearedRow.Cells[3].Value = this.ColumnConfigDataGridView.Rows[i].Cells[3].Value;
+                                    clearedRow.Cells[4].Value = Resource.resString_none;
 
                                     ColumnConfigDataGridView.Rows.RemoveAt(i);
-                                    ColumnConfigDataGridView.Rows.Insert(i, tmpdgvrr);
+                                    ColumnConfigDataGridView.Rows.Insert(i, clearedRow);
 
                                 }
                             }
                             break;
 
-                        case "Waste":
+                        case GlobalConstants.cs_Waste:
                             // Search for a waste column
                             for (int i = 0; i < ColumnConfigDataGridView.Rows.Count; i++)
                             {
                                 if (ColumnConfigDataGridView.Rows[i].Cells[ColumnIndex].Value.ToString().Equals(Resource.resString_Waste) && (i != RowIndex))
                                 {
                                     // save old settings
-                                    DataGridViewRow tmpdgvrr = new DataGridViewRow();
-                                    tmpdgvrr.CreateCells(ColumnConfigDataGridView);
-                                    tmpdgvrr.Cells[0].Value = this.ColumnConfigDataGridView.Rows[i].Cells[0].Value;
-                                    tmpdgvrr.Cells[1].Style.BackColor = this.ColumnConfigDataGridView.Rows[i].Cells[1].Style.BackColor;
-                                    tmpdgvrr.Cells[2].Value = "";
-                                    tmpdgvrr.Cells[3].Value = this.ColumnConfigDataGridView.Rows[i].Cells[3].Value;
-                                    tmpdgvrr.Cells[4].Value = Resource.resString_none;
+                                    DataGridViewRow clearedRow = new DataGridViewRow();
+                                    clearedRow.CreateCells(ColumnConfigDataGridView);
+                                    clearedRow.Cells[0].Value = this.ColumnConfigDataGridView.Rows[i].Cells[0].Value;
+                                    clearedRow.Cells[1].Style.BackColor = this.ColumnConfigDataGridView.Rows[i].Cells[1].Style.BackColor;
+                                    clearedRow.Cells[2].Value = "";
+                                    clearedRow.Cells[3].Value = this.ColumnConfigDataGridView.Rows[i].Cells[3].Value;
+                                    clearedRow.Cells[4].Value = Resource.resString_none;
 
                                     ColumnConfigDataGridView.Rows.RemoveAt(i);
-                                    ColumnConfigDataGridView.Rows.Insert(i, tmpdgvrr);
+                                    ColumnConfigDataGridView.Rows.Insert(i, clearedRow);
 
                                 }
                             }
@@ -514,22 +512,22 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
                         // Both TCC number and location are restored from the saved row, unlike the
                         // location check, which restores only the edited cell.
-                        int indexOfCol2 = System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1, "Location"]) - 1;
-                        int oTccNo2 = System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1, "TccNo"]);
+                        int savedLocationIndex = System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1, "Location"]) - 1;
+                        int savedTccNo = System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1, "TccNo"]);
 
                         // restore old settings
                         DataGridViewRow tmprow = this.ColumnConfigDataGridView.Rows[RowIndex];
 
-                        if (oTccNo2 == 0)
+                        if (savedTccNo == 0)
                         {
                             tmprow.Cells[3].Value = "";
                         }
                         else
                         {
-                            tmprow.Cells[3].Value = oTccNo2.ToString();
+                            tmprow.Cells[3].Value = savedTccNo.ToString();
                         }
 
-                        tmprow.Cells[4].Value = this.LocationColumn.Items[indexOfCol2];
+                        tmprow.Cells[4].Value = this.LocationColumn.Items[savedLocationIndex];
 
 
                         ColumnConfigDataGridView.Rows.RemoveAt(RowIndex);
@@ -541,23 +539,23 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                         
                         MessageBox.Show(Resource.resString_Location, Resource.resString_ConfigurationErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     
-                        int indexOfCol2 = System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1, "Location"]) - 1;
-                        int oTccNo2 = System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1, "TccNo"]);
+                        int savedLocationIndex = System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1, "Location"]) - 1;
+                        int savedTccNo = System.Convert.ToInt32(m_ChemRegLib.reg("LeoThermostatClusterStatus1").obj(1).tab("InstalledCols")[RowIndex + 1, "TccNo"]);
 
                         // restore old settings
                         DataGridViewRow tmprow = this.ColumnConfigDataGridView.Rows[RowIndex];
 
-                        if (oTccNo2 == 0)
+                        if (savedTccNo == 0)
                         {
                             tmprow.Cells[3].Value = "";
                         }
                         else
                         {
-                            tmprow.Cells[3].Value = oTccNo2.ToString();
+                            tmprow.Cells[3].Value = savedTccNo.ToString();
                         }
 
 
-                        tmprow.Cells[4].Value = this.LocationColumn.Items[indexOfCol2];
+                        tmprow.Cells[4].Value = this.LocationColumn.Items[savedLocationIndex];
 
 
                         ColumnConfigDataGridView.Rows.RemoveAt(RowIndex);
@@ -641,7 +639,6 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
         public void SetXMLSettings(Boolean XmlExists)
         {
-            ColorConverter converter = new ColorConverter();
 
             this.ColumnConfigDataGridView.Rows.Clear();
 
@@ -839,9 +836,9 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
                     if (tcc.Trim().Equals("") || loc.Equals(Resource.resString_none))
                     {
-                        DialogResult message = MessageBox.Show(Resource.resString_ConfigurationNotComplete,
-                                                                   Resource.resString_ConfigurationErrorTitle,
-                                                                   MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                        MessageBox.Show(Resource.resString_ConfigurationNotComplete,
+                                        Resource.resString_ConfigurationErrorTitle,
+                                        MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
 
                         anyEmptyCells = false;
 
@@ -875,7 +872,6 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             //       Verify if the Op_Config registry is updated 
             //            with the values that user entered in GUI//
             //**************************************************//
-            ColorConverter converter = new ColorConverter();
 
             for (int i = 0; i < this.ColumnConfigDataGridView.Rows.Count; i++)
             {
@@ -1089,9 +1085,8 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
          */ 
         private void ColumnConfigDataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            int columnIndex = e.ColumnIndex;
 
-            switch (columnIndex)
+            switch (e.ColumnIndex)
             {
                 case 1:
                     ColorConverter converter = new ColorConverter();
@@ -1191,21 +1186,21 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             // deselected, so this handler covers switching to either side.
             if (this.UsePostColumnCoolerCheckBox.Checked)
             {
-                int indexOfTccNoCol = System.Convert.ToInt32(this.TccNumberComboBox.SelectedItem);
+                int coolerTccNo = System.Convert.ToInt32(this.TccNumberComboBox.SelectedItem);
                 for (int i = 0; i < this.ColumnConfigDataGridView.Rows.Count; i++)
                 {
                     int indexOfUsage = this.UsageColumn.Items.IndexOf(this.ColumnConfigDataGridView.Rows[i].Cells[2].Value);
-                    int indexOfTccNo = 0;
+                    int rowTccNo = 0;
 
                     try
                     {
                         if (this.ColumnConfigDataGridView.Rows[i].Cells[3].Value.ToString().Trim().Equals(""))
                         {
-                            indexOfTccNo = 0;
+                            rowTccNo = 0;
                         }
                         else
                         {
-                            indexOfTccNo = System.Convert.ToInt32(this.ColumnConfigDataGridView.Rows[i].Cells[3].Value);
+                            rowTccNo = System.Convert.ToInt32(this.ColumnConfigDataGridView.Rows[i].Cells[3].Value);
                         }
                     }
                     catch (FormatException fe)
@@ -1219,7 +1214,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                     int indexOfLocation  = this.LocationColumn.Items.IndexOf(this.ColumnConfigDataGridView.Rows[i].Cells[4].Value) + 1;
 
                     // Usage index 0 is Column; only column rows on the cooler's TCC can clash.
-                    if ((indexOfTccNoCol == indexOfTccNo) && (indexOfUsage == 0))
+                    if ((coolerTccNo == rowTccNo) && (indexOfUsage == 0))
                     {
                         if (this.LeftRadioButton.Checked)
                         {
@@ -1399,12 +1394,12 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
         private void IdentifyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // get Controll
-            int cIndex = System.Convert.ToInt32(TccContextMenuStrip.SourceControl.Name.Substring(TccContextMenuStrip.SourceControl.Name.Length - 1));
+            int slot = System.Convert.ToInt32(TccContextMenuStrip.SourceControl.Name.Substring(TccContextMenuStrip.SourceControl.Name.Length - 1));
 
             //TCC from linked to xml position to physical position
-            int tccIndex = ClusteredThermostat[cIndex-1].Tccnumber;
+            int tccNumber = ClusteredThermostat[slot-1].Tccnumber;
 
-            m_ClusterTccPlugin.Identify(tccIndex);
+            m_ClusterTccPlugin.Identify(tccNumber);
         }
 
 
@@ -1473,16 +1468,14 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
             if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 // The picker opens just right of the valve column, at the top of the clicked row.
-                // Its offset is the header height plus rowIndex row heights; for example, a header
+                // Its offset is the header height plus e.RowIndex row heights; for example, a header
                 // of 20 and rows of 22 give 20 + 3 * 22 = 86 for row 3. Every row is taken to be
                 // as high as row 0.
                 int colWidth = ColumnConfigDataGridView.Columns[0].Width;
-                int HederHeigth = ColumnConfigDataGridView.ColumnHeadersHeight;
-                int rowHeigth = ColumnConfigDataGridView.Rows[0].Height;
+                int headerHeight = ColumnConfigDataGridView.ColumnHeadersHeight;
+                int rowHeight = ColumnConfigDataGridView.Rows[0].Height;
 
-                int rowIndex = e.RowIndex;
-
-                int height = HederHeigth+ (rowIndex*rowHeigth);
+                int height = headerHeight+ (e.RowIndex*rowHeight);
                 Point position = PointToScreen(new Point(ColumnConfigGroupBox.Left + ColumnConfigDataGridView.Left + colWidth, ColumnConfigGroupBox.Top + ColumnConfigDataGridView.Top + height ));
                 
                
@@ -1580,7 +1573,7 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
                 //definition of Location cell in the row
                 String oLocation = this.ColumnConfigDataGridView.Rows[RowIndex].Cells[4].Value.ToString();
-                int indexOfCol = this.LocationColumn.Items.IndexOf(oLocation);
+                int locationIndex = this.LocationColumn.Items.IndexOf(oLocation);
 
                 bool mismatch = false;
 
@@ -1612,11 +1605,11 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
 
                             if (oU.Equals(oUsage) && oT == oTccNo)
                             {
-                                int indexOfRow = this.LocationColumn.Items.IndexOf(oL);
+                                int otherLocationIndex = this.LocationColumn.Items.IndexOf(oL);
                                 // both are in the same place
-                                if (indexOfRow == indexOfCol)
+                                if (otherLocationIndex == locationIndex)
                                 {
-                                    if (indexOfCol != 9)
+                                    if (locationIndex != 9)
                                     {
                                         mismatch = true;
                                         // conflictRow is the other row of the pair; it is reported
@@ -1629,14 +1622,14 @@ namespace Agilent.SoldaTor.Util.ClusterTccPlugin
                                 else
                                 {
                                     // split value of locationcolumn
-                                    char[] tmpC = { ' ' };
+                                    char[] separator = { ' ' };
 
-                                    if (oLocation.Split(tmpC)[0].Equals(oL.Split(tmpC)[0]))
+                                    if (oLocation.Split(separator)[0].Equals(oL.Split(separator)[0]))
                                     {
                                         // only one left and one right place in the same row fit together
-                                        if (!(((indexOfRow % 3 == 0) && (indexOfCol % 3 == 1)) || ((indexOfRow % 3 == 1) && (indexOfCol % 3 == 0))))
+                                        if (!(((otherLocationIndex % 3 == 0) && (locationIndex % 3 == 1)) || ((otherLocationIndex % 3 == 1) && (locationIndex % 3 == 0))))
                                         {
-                                           if ( indexOfCol!=9)
+                                           if ( locationIndex!=9)
                                            {
                                                mismatch = true;
                                                conflictRow = i;
